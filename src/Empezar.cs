@@ -1,0 +1,50 @@
+using System;
+using UnityEngine;
+[Serializable]
+	public class Empezar : MonoBehaviour
+	{
+		public float Pulpo_x;
+		public float Pulpo_y;
+		public float Pulpo_z;
+		public float Camera_x;
+		public float Camera_y;
+		public float Camera_z;
+		public Transform EntradaPulpo;
+		public Transform EntradaCamera;
+		
+		public virtual void  Start (){}
+		public virtual void Update (){}
+		
+		/// <summary>
+		/// Any collider entering triggers this, with no tag or layer filter.
+		/// </summary>
+		public virtual void OnTriggerEnter(Collider other){
+		
+		 // Each axis is written separately and the position is re-read in between. The result
+		 // matches assigning the full target vector. GetComponent(typeof(Transform)) returns the
+		 // same Transform.
+		 Vector3 posicion = (EntradaPulpo.transform.GetComponent(typeof(Transform)) as Transform).transform.position;
+		 posicion.x = Pulpo_x;
+		 (EntradaPulpo.transform.GetComponent(typeof(Transform)) as Transform).transform.position = posicion;
+		 posicion = (EntradaPulpo.transform.GetComponent(typeof(Transform)) as Transform).transform.position;
+		 posicion.y = Pulpo_y;
+		 (EntradaPulpo.transform.GetComponent(typeof(Transform)) as Transform).transform.position = posicion;
+		 posicion = (EntradaPulpo.transform.GetComponent(typeof(Transform)) as Transform).transform.position;
+		 posicion.z = Pulpo_z;
+		 (EntradaPulpo.transform.GetComponent(typeof(Transform)) as Transform).transform.position = posicion;
+		 
+		 // EntradaCamera must be assigned just like EntradaPulpo, otherwise the camera move throws
+		 // before it is applied.
+		 posicion = (EntradaCamera.transform.GetComponent(typeof(Transform)) as Transform).transform.position;
+		 posicion.x = Camera_x;
+		 (EntradaCamera.transform.GetComponent(typeof(Transform)) as Transform).transform.position = posicion;
+		 posicion = (EntradaCamera.transform.GetComponent(typeof(Transform)) as Transform).transform.position;
+		 posicion.y = Camera_y;
+		 (EntradaCamera.transform.GetComponent(typeof(Transform)) as Transform).transform.position = posicion;
+		 posicion = (EntradaCamera.transform.GetComponent(typeof(Transform)) as Transform).transform.position;
+		 posicion.z = Camera_z;
+		 (EntradaCamera.transform.GetComponent(typeof(Transform)) as Transform).transform.position = posicion;
+	}
+		
+		public virtual void  Main (){}
+	}

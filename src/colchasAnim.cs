@@ -1,0 +1,33 @@
+using System;
+using UnityEngine;
+using Boo.Lang.Runtime;
+
+[Serializable]
+public class colchasAnim : MonoBehaviour
+{
+	public bool activo;
+	
+	// Use this for initialization
+	public colchasAnim()
+	{
+		this.activo = true;
+	}
+	
+	public virtual void Start()
+	{
+	}
+	
+	// Update is called once per frame
+	public virtual void Update()
+	{
+		// Clearing activo freezes the object in place.
+		if (this.activo)
+		{
+			((Transform) this.transform).position = new Vector3(((Transform) this.transform).position.x, ((float) ((System.Single) (Mathf.PingPong((Time.time * 2), ((float) (9)))))), ((Transform) this.transform).position.z);
+		}
+	}
+	
+	public virtual void Main()
+	{
+	}
+}

@@ -1,0 +1,64 @@
+using System;
+using UnityEngine;
+using Boo.Lang.Runtime;
+
+[Serializable]
+public class destruirEstrella : MonoBehaviour
+{
+	private string QueNivelEs;
+	
+	public AudioSource tiempoMusica;
+	
+	public virtual void Start()
+	{
+		this.QueNivelEs = Application.loadedLevelName;
+		print(this.QueNivelEs);
+	}
+	
+	public virtual void Update()
+	{
+	}
+	
+	/// <summary>
+	/// Both branches apply the same rule, so the level check only adds a log line. Anything not
+	/// tagged "enemigo" or "objetosNormales" removes this object after 0.2 seconds.
+	/// </summary>
+	public virtual void OnTriggerEnter(Collider other)
+	{
+		if (this.QueNivelEs == "introConcha" || this.QueNivelEs == "concha_1")
+		{
+			print("es la escena");
+			if (((Component) other).gameObject.tag == "enemigo" || ((Component) other).gameObject.tag == "objetosNormales")
+			{
+				Debug.Log("no hay actividad");
+			}
+			else
+			{
+				UnityEngine.Object.Destroy(((GameObject) ((Component) this).gameObject), 0.2f);
+			}
+		}
+		else
+		{
+			if (((Component) other).gameObject.tag == "enemigo" || ((Component) other).gameObject.tag == "objetosNormales")
+			{
+				Debug.Log("no hay actividad");
+			}
+			else
+			{
+				UnityEngine.Object.Destroy(((GameObject) ((Component) this).gameObject), 0.2f);
+			}
+		}
+	}
+	
+	/// <summary>
+	/// Only x changes, to 663.6. y and z keep their values.
+	/// </summary>
+	public virtual void abrirPuerta()
+	{
+		((Transform) this.transform).position = new Vector3(663.6f, ((Transform) this.transform).position.y, ((Transform) this.transform).position.z);
+	}
+	
+	public virtual void Main()
+	{
+	}
+}

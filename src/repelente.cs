@@ -1,0 +1,77 @@
+using System;
+using UnityEngine;
+
+[System.Serializable]
+public class repelente : MonoBehaviour
+{
+    public Transform objetivo;
+    public float velocidad = 1f;
+    public float distancia = 2f;
+    public float position;
+
+    public virtual void  Start()
+    {
+    }
+
+    // Update is called once per frame
+    public virtual void  Update()
+    {
+        if (Alcance())
+        {
+
+
+            Quaternion rotacion = Quaternion.LookRotation(objetivo.position - transform.position, Vector3.up);
+
+
+            transform.rotation = Quaternion.Slerp(transform.rotation, rotacion, Time.deltaTime * velocidad);
+
+            ataca();
+        }
+    }
+
+    public virtual void  ataca()
+    {
+        // Forward speed comes from position, not velocidad. velocidad sets only the turn rate, and
+        // position at 0 means no movement.
+        transform.Translate(Vector3.forward * position * Time.deltaTime);
+    }
+
+    public virtual bool  Alcance()
+    {
+        bool _rv2;
+        // In reach means the target is within distancia. The target is seen only if the first
+        // collider on the line to it is tagged "enemigo". A miss or any other collider blocks the
+        // view.
+        if (!(Vector3.Distance(transform.position, objetivo.position) <= distancia))
+        {
+            _rv2 = false;
+        }
+        else
+        {
+            RaycastHit salida = new RaycastHit();
+
+            if (Physics.Linecast(transform.position, objetivo.position, out salida))
+            {
+                if (salida.collider.gameObject.tag == "enemigo")
+                {
+                    _rv2 = true;
+                }
+                else
+                {
+                    _rv2 = false;
+                }
+
+            }
+            else
+            {
+                _rv2 = false;
+            }
+
+        }
+        return _rv2;
+    }
+
+    public virtual void  Main()
+    {
+    }
+}

@@ -1,0 +1,14 @@
+using UnityEngine;
+
+public class scaleThisTimed : MonoBehaviour {
+	public float scale;
+	public float delayBeforeBegin;
+	public float scaleUpTime;
+	public float remainScaled;
+	public float scaleDownTime;
+	
+	// Update is called once per frame
+	void Update () {
+		
+	}
+}

@@ -1,0 +1,35 @@
+using System;
+using UnityEngine;
+
+[System.Serializable]
+public class screenSizeAlto : MonoBehaviour
+{
+    public int pantallaAncho;
+    public int pantallaAlto;
+    public string alto;
+
+    public screenSizeAlto()
+    {
+        pantallaAncho = Screen.width;
+        pantallaAlto = Screen.height;
+    }
+
+    public virtual void  Start()
+    {
+
+    }
+
+    // Update is called once per frame
+    public virtual void  Update()
+    {
+
+        // Shows the screen width even though the field is named alto.
+        alto = Screen.width.ToString();
+        guiText.text = alto;
+
+    }
+    public virtual void  Main()
+    {
+
+    }
+}
