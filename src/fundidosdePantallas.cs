@@ -2,7 +2,7 @@ using System;
 using UnityEngine;
 using Boo.Lang.Runtime;
 [Serializable]
-	public class Trucos : MonoBehaviour
+	public class fundidosdePantallas : MonoBehaviour
 	{
 		private float anchoPantalla;
 		private float altoPantalla;
