@@ -1,0 +1,1 @@
+Concurso de primavera: consigue mas puntos que nadie antes del 30 de junio y gana una visita al acuario.
