@@ -125,6 +125,22 @@ public virtual void HideFade()
     isFading = false; 
 }
 
+		/// <summary>
+		/// While fading, alpha moves toward clear (fading in) or covered (fading out) over the
+		/// duration in seconds, and stays there.
+		/// </summary>
+		public virtual void  Update (){
+		if (isFading)
+			alpha = Mathf.Clamp01(isFadeIn ? alpha - Time.deltaTime / fadeInDuracion : alpha + Time.deltaTime / fadeOutDuracion);
+	}
+
+		public virtual void  OnGUI (){
+		if (allowFading) {
+			GUI.color = new Color(GUI.color.r, GUI.color.g, GUI.color.b, alpha);
+			GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), texturaParaFundido);
+		}
+	}
+
 		public virtual void  Main (){
 	
 	this.codigo = PlayerPrefs.GetInt("insertado");
