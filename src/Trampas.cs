@@ -44,7 +44,7 @@ public class Trampas : MonoBehaviour
         {
             if(!verdadero)
             {
-                transform.position = new Vector3(transform.position.x, transform.position.y - velocidad + 2 * Time.deltaTime, transform.position.z);
+                transform.position = new Vector3(transform.position.x, transform.position.y - velocidad * Time.deltaTime, transform.position.z);
             }
             else
             {

@@ -185,7 +185,7 @@ public class codigo : MonoBehaviour {
 			 break;
 			case "xk0i2":
 			 formText="centro La desconocido";
-			 PlayerPrefs.SetString("codigo","xk012");
+			 PlayerPrefs.SetString("codigo","xk0i2");
 			//establecer el valor del centro musical para que la aplicacion ajuste adaptador a cada nombre de central que coincida con lo escrito en el campo de código
 			 centro=11;
 			 StartCoroutine(politicas (centro));

@@ -20,7 +20,7 @@ public virtual void  Update (){
 
 }
 
-public virtual void  OnEnterTrigger ( Collider other   ){
+public virtual void  OnTriggerEnter ( Collider other   ){
 	
 	// On a pulpo-tagged collider, takes a life through puntos on vidaPulpo, spawns the explosion
 	// and removes the barrel 0.2 seconds later.

@@ -20,7 +20,7 @@ public virtual void  Update (){
 
 }
 
-public virtual void  OnEnterTrigger ( Collider other  ){
+public virtual void  OnTriggerEnter ( Collider other  ){
 	
 	// Only colliders tagged mina set off the explosion; this object is removed 0.2 seconds later.
 	if (other.gameObject.tag == "mina"){

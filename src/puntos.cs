@@ -239,7 +239,6 @@ public class puntos : MonoBehaviour
         {
             Cmoneda();
             ContactoM();
-            vidasExtras();
         }
         else if (other.gameObject.tag == "perla")
         {
@@ -452,15 +451,10 @@ public class puntos : MonoBehaviour
         }
     }
 
-    /// <summary>
-    /// vidasExtras is also called in ContactoM, so one coin runs the extra-life check twice on the
-    /// same score. That can award two lives if the score sits on a threshold.
-    /// </summary>
     public virtual void  Cmoneda()
     {
         this.lasmonedas += 1;
         monedas.transform.GetComponent<contarMoneda>().damelospuntos(this.lasmonedas);
-        vidasExtras();
     }
 
     public virtual void  Cestrellas()
@@ -479,10 +473,6 @@ public class puntos : MonoBehaviour
     {
         if (QueNivelEs == "concha_1")
         {
-            // This adds a second shrimp count on top of the one from Cgambas, so lasGambas rises
-            // by 2 per shrimp in concha_1.
-            this.lasGambas += 1;
-
             concha.transform.GetComponent<verConcha>().ContarGambas(this.lasGambas);
         }
 
@@ -597,9 +587,8 @@ public class puntos : MonoBehaviour
         fw += 1;
         puntuacion.GetComponent<GuiTextPuntos>().damepuntos(fw);
         vidasExtras();
-        // "Nivel2" starts with a capital N, unlike the other level checks. Any level not matched
-        // here ends through eltiempo once 5 keys are held.
-        if (QueNivelEs == "Nivel2" || QueNivelEs == "nivel2-2")
+        // Any level not matched here ends through eltiempo once 5 keys are held.
+        if (QueNivelEs == "nivel2" || QueNivelEs == "nivel2-2")
         {
             if (llaveRecojida == llaveMin)
             {

@@ -32,8 +32,7 @@ public class screenSize : MonoBehaviour
         print(tamano);
         guiText.fontSize = (int)(tamano / 3.43f);
 
-        // Shows the screen height even though the field is named ancho.
-        ancho = Screen.height.ToString();
+        ancho = Screen.width.ToString();
         guiText.text = ancho;
 
     }

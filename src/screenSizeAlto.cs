@@ -23,8 +23,7 @@ public class screenSizeAlto : MonoBehaviour
     public virtual void  Update()
     {
 
-        // Shows the screen width even though the field is named alto.
-        alto = Screen.width.ToString();
+        alto = Screen.height.ToString();
         guiText.text = alto;
 
     }

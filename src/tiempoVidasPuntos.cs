@@ -23,9 +23,9 @@ public class tiempoVidasPuntos : MonoBehaviour
 	}
 
 	public void eliminarTiburones() {
-		// FindGameObjectsWithTag returns an empty array rather than null when nothing matches, so
-		// the "enemigo2" lookup after ?? is never reached.
-		gameObjects = GameObject.FindGameObjectsWithTag("enemigo") ?? GameObject.FindGameObjectsWithTag("enemigo2");
+		// With no "enemigo" left, the "enemigo2" sharks go instead.
+		gameObjects = GameObject.FindGameObjectsWithTag("enemigo");
+		if (gameObjects.Length == 0) gameObjects = GameObject.FindGameObjectsWithTag("enemigo2");
 
 		for (int i = 0; i < gameObjects.Length ; i++ ) {
 			Destroy(gameObjects[i]);
