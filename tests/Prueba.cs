@@ -19,6 +19,7 @@ public abstract class Prueba : IDisposable
 	{
 		Console.SetOut(TextWriter.Null);
 		Engine.Reset();
+		HttpClient.DefaultProxy = new WebProxy("http://127.0.0.1:" + Servidor.Port);
 		Screen.width = 1280;
 		Screen.height = 720;
 	}
@@ -70,6 +71,20 @@ public abstract class Prueba : IDisposable
 		g.transform.position = posicion;
 		g.AddComponent<BoxCollider>().isTrigger = disparador;
 		return g;
+	}
+
+	// Carga una escena con lo que construye, como la tendría el motor, y corre su primer fotograma.
+	protected static void Escena(string nombre, Action construir)
+	{
+		Engine.Scenes[nombre] = construir;
+		Engine.LoadLevel(nombre);
+		Engine.Step();
+	}
+
+	// Lo que el servidor ha anotado desde la marca dada.
+	protected static string Anotado(int desde)
+	{
+		lock (Servidor.Log) return string.Join("\n", Servidor.Log.Skip(desde));
 	}
 
 	protected static GameObject Prefab(string nombre = "prefab") { return Engine.NewPrefab(nombre); }
