@@ -3,7 +3,7 @@ using UnityEngine;
 using Xunit;
 
 // Jugar un nivel: el pulpo (etiqueta pulpo) con sus puntos, vidas, llaves, puertas y el final.
-public class NivelPruebas : Prueba
+public abstract class PruebaNivel : Prueba
 {
 	protected puntos pulpo;
 	protected GameObject fundido, siguiente, cuerpo, tiburon;
@@ -86,7 +86,18 @@ public class NivelPruebas : Prueba
 	}
 
 	protected static float Puntos { get { return puntos.fw; } }
+	protected static void DosLlaves()
+	{
+		Caja("una", "llave", new Vector3(0, 100, 0), true);
+		Caja("otra", "llave", new Vector3(0, 110, 0), true);
+	}
 
+	protected static void Destroy(Object o) { Object.Destroy(o); }
+
+}
+
+public class NivelPruebas : PruebaNivel
+{
 	[Fact]
 	public void LaLlaveDaSuLlaveYDiezPuntosAlTocarla()
 	{
@@ -183,12 +194,6 @@ public class NivelPruebas : Prueba
 		puntos.fw = 100;
 		Tocar("moneda");
 		Assert.Equal(10, pulpo.vidaJugador);
-	}
-
-	static void DosLlaves()
-	{
-		Caja("una", "llave", new Vector3(0, 100, 0), true);
-		Caja("otra", "llave", new Vector3(0, 110, 0), true);
 	}
 
 	[Fact]
@@ -320,8 +325,6 @@ public class NivelPruebas : Prueba
 		Engine.Run(0.1f);
 		Assert.Equal(70, puertaI.transform.eulerAngles.y, 1);
 	}
-
-	static void Destroy(Object o) { Object.Destroy(o); }
 
 	[Fact]
 	public void EnElNivelDosYTresLasLlavesTerminanSuNivel()
