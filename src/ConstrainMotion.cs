@@ -15,13 +15,12 @@ using UnityEngine;
 		// Get local space velocity
 		var locVelocity = transform.InverseTransformDirection(rigidbody.velocity);
 		
-		// Depending on which axes should be constrained
-		// set the corresponding local velocity axis to zero
-		if (!xMotion)
+		// Keep only the constrained axes: set the local velocity of each free axis to zero
+		if (xMotion)
 			locVelocity.x = 0;
-		if (!yMotion)
+		if (yMotion)
 			locVelocity.y = 0;
-		if (!zMotion)
+		if (zMotion)
 			locVelocity.z = 0;
 		
 		// Apply modified velocity in local space
