@@ -233,9 +233,9 @@ public class MenusPruebas : Prueba
 	}
 
 	[Theory]
-	[InlineData("An", "Garcia", "a@b", "05", "03", "2001", "Rellena todos los <b>campos</b>, <i>Gracias!</i>")]
-	[InlineData("Ana", "Garcia", "a@b", "5", "03", "2001", "El <b>dia</b> o <b>Mes</b> no tiene el formato adecuado, <i>recuerda!</i> 01-01-2014, <i>Gracias!</i>")]
-	[InlineData("Ana", "Garcia", "a@b", "05", "03", "01", "el <b>Año</b> no tiene el formato adecuado, <i>recuerda!</i> 2014, <i>Gracias!</i>")]
+	[InlineData("An", "Uno", "a@b", "05", "03", "2001", "Rellena todos los <b>campos</b>, <i>Gracias!</i>")]
+	[InlineData("Ana", "Dos", "a@b", "5", "03", "2001", "El <b>dia</b> o <b>Mes</b> no tiene el formato adecuado, <i>recuerda!</i> 01-01-2014, <i>Gracias!</i>")]
+	[InlineData("Ana", "Tres", "a@b", "05", "03", "01", "el <b>Año</b> no tiene el formato adecuado, <i>recuerda!</i> 2014, <i>Gracias!</i>")]
 	public void RegistroMuestraElPrimerFalloYNoEnvia(string nombre, string apellidos, string correo, string dia, string mes, string ano, string mensaje)
 	{
 		int marca = Servidor.Log.Count;
@@ -245,7 +245,8 @@ public class MenusPruebas : Prueba
 		Engine.Step();
 		Assert.Equal(mensaje, Controles("Box").Single().Text);
 		Assert.Equal("usuario", Application.loadedLevelName);
-		Assert.DoesNotContain("insertar.php", Anotado(marca));
+		Engine.Run(0.5f);
+		Assert.DoesNotContain("myform_apellidos=" + apellidos + "&", Anotado(marca));
 	}
 
 	[Fact]
