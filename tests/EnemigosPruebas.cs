@@ -134,7 +134,7 @@ public class EnemigosPruebas : PruebaNivel
 		activa.destruirObjetos = new[] { Objeto("viejo") };
 		Engine.Run(0.5f);
 		Assert.True(bonus);
-		Object.Destroy(bonus.transform.GetChild(0).gameObject);
+		Object.Destroy(GameObject.Find("hijo"));
 		Engine.Run(0.5f);
 		Assert.False(bonus);
 		Caja("alguien", "Untagged", new Vector3(0, 30, 0));
@@ -281,19 +281,19 @@ public class EnemigosPruebas : PruebaNivel
 		c.velocidad = 10;
 		GameObject quien = Caja("pulpo", "pulpo", Vector3.zero);
 		Engine.Run(1);
-		Assert.Equal(10, c.transform.eulerAngles.x, 0);
+		Girado(c.transform, 10, 0, 0);
 		quien.transform.position = new Vector3(50, 0, 0);
 		quien.tag = "cargador";
 		Engine.Step();
 		quien.transform.position = Vector3.zero;
 		Engine.Run(0.5f);
-		Assert.Equal(5, c.transform.eulerAngles.x, 0);
+		Girado(c.transform, 5, 0, 0);
 		quien.transform.position = new Vector3(50, 0, 0);
 		quien.tag = "cargador2";
 		Engine.Step();
 		quien.transform.position = Vector3.zero;
 		Engine.Run(0.5f);
-		Assert.Equal(5, c.transform.eulerAngles.x, 0);
+		Girado(c.transform, 5, 0, 0);
 	}
 
 	[Fact]

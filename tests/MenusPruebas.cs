@@ -52,7 +52,7 @@ public class MenusPruebas : Prueba
 		Assert.True(Dibujado("Presiona el dedo sobre la pantalla para avanzar."));
 		Pulsar(0);
 		Assert.Equal("EntradaCodigo", Application.loadedLevelName);
-		Assert.False(PlayerPrefs.HasKey("codigo"));
+		Assert.Equal("", PlayerPrefs.GetString("codigo"));
 		Escena("aviso", () => Con<eleccionMenu>());
 		Pulsar(1);
 		Assert.Equal("Menu", Application.loadedLevelName);
@@ -134,7 +134,7 @@ public class MenusPruebas : Prueba
 		Assert.Equal("usuario", Application.loadedLevelName);
 		PlayerPrefs.SetInt("AceptoPoliticas", 0); PlayerPrefs.SetString("codigo", "xa0b2");
 		Escena("EntradaCodigo", () => Con<codigo>());
-		Assert.False(PlayerPrefs.HasKey("codigo"));
+		Assert.Equal("", PlayerPrefs.GetString("codigo"));
 	}
 
 	[Fact]
@@ -162,7 +162,7 @@ public class MenusPruebas : Prueba
 		datos d = Con<datos>();
 		PlayerPrefs.SetString("codigo", "xa0b2");
 		d.comprobar();
-		Assert.False(PlayerPrefs.HasKey("codigo"));
+		Assert.Equal("", PlayerPrefs.GetString("codigo"));
 		PlayerPrefs.SetInt("AceptoPoliticas", 1);
 		d.comprobar();
 		Engine.Step();

@@ -303,8 +303,8 @@ public class NivelPruebas : PruebaNivel
 		Tocar("llave"); Tocar("llave"); Tocar("llave");
 		Assert.Equal(Quaternion.identity, puertaI.transform.rotation);
 		Tocar("llave");
-		Assert.Equal(70, puertaI.transform.eulerAngles.y, 1);
-		Assert.Equal(70, puertaD.transform.eulerAngles.y, 1);
+		Girado(puertaI.transform, 0, 70, 0);
+		Girado(puertaD.transform, 0, 70, 0);
 		Assert.Equal("", PlayerPrefs.GetString("trans"));
 		Tocar("llave");
 		Assert.Equal(1, PlayerPrefs.GetInt("trans"));
@@ -323,7 +323,7 @@ public class NivelPruebas : PruebaNivel
 		Assert.Equal(Quaternion.identity, puertaI.transform.rotation);
 		Destroy(GameObject.Find("una"));
 		Engine.Run(0.1f);
-		Assert.Equal(70, puertaI.transform.eulerAngles.y, 1);
+		Girado(puertaI.transform, 0, 70, 0);
 	}
 
 	[Fact]
@@ -341,7 +341,7 @@ public class NivelPruebas : PruebaNivel
 		Tocar("llave");
 		Assert.Equal(3, PlayerPrefs.GetInt("nivel"));
 		Assert.Null(GameObject.FindWithTag("tinta"));
-		Assert.Equal(70, puertaD.transform.eulerAngles.y, 1);
+		Girado(puertaD.transform, 0, 70, 0);
 	}
 
 	[Fact]
@@ -357,7 +357,7 @@ public class NivelPruebas : PruebaNivel
 		Assert.Equal(Quaternion.identity, puertas[3].transform.rotation);
 		Destroy(llave);
 		Engine.Run(0.1f);
-		Assert.All(puertas, p => Assert.Equal(70, p.transform.eulerAngles.y, 1));
+		Assert.All(puertas, p => Girado(p.transform, 0, 70, 0));
 		Assert.False(puertas[0].colliderPuerta.gameObject.activeSelf);
 	}
 

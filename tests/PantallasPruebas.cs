@@ -139,7 +139,7 @@ public class PantallasPruebas : Prueba
 		PlayerPrefs.SetInt("centro", 2);
 		int marca = Servidor.Log.Count;
 		Escena("Menu", () => Con<eleccionMenu>());
-		Assert.True(Esperar(() => PlayerPrefs.HasKey("imageCentro")));
+		Assert.True(Esperar(() => PlayerPrefs.GetString("imageCentro") != ""));
 		Assert.Equal(1, PlayerPrefs.GetInt("bannerActivo"));
 		Assert.Equal(0, PlayerPrefs.GetInt("bannerURLActi"));
 		Assert.Equal("http://www.game.example/centro/2", PlayerPrefs.GetString("CUrlbanner"));
@@ -147,7 +147,7 @@ public class PantallasPruebas : Prueba
 		Assert.Equal("logo.png", PlayerPrefs.GetString("imageCentro"));
 
 		Escena("nivel2", () => Con<banner>());
-		Assert.True(Esperar(() => PlayerPrefs.HasKey("b17")));
+		Assert.True(Esperar(() => PlayerPrefs.GetString("b17") != ""));
 		Assert.Contains("GET http://www.banner-feed.example/feed/xmlBanner.php?aedefg14rr=3", Anotado(marca));
 		Assert.Equal("n2b1", PlayerPrefs.GetString("b1"));
 		Assert.Equal("n2b17", PlayerPrefs.GetString("b17"));

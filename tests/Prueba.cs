@@ -5,8 +5,9 @@ using System.Net;
 using System.Net.Http;
 using System.Threading;
 using UnityEngine;
+using Xunit;
 
-[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 // Lo que comparten las pruebas: el motor limpio antes de cada una, objetos y escenas hechos en
 // código, botones pulsados y campos escritos sobre la pantalla que OnGUI dibujó, y el servidor
@@ -85,6 +86,13 @@ public abstract class Prueba : IDisposable
 	protected static string Anotado(int desde)
 	{
 		lock (Servidor.Log) return string.Join("\n", Servidor.Log.Skip(desde));
+	}
+
+	// La rotación del objeto es la de esos ángulos (en grados).
+	protected static void Girado(Transform t, float x, float y, float z)
+	{
+		Quaternion esperada = Quaternion.Euler(x, y, z);
+		Assert.True((t.rotation * Vector3.forward - esperada * Vector3.forward).magnitude < 0.02f && (t.rotation * Vector3.up - esperada * Vector3.up).magnitude < 0.02f, t.name + " no está girado así");
 	}
 
 	protected static GameObject Prefab(string nombre = "prefab") { return Engine.NewPrefab(nombre); }

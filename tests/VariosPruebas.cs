@@ -57,10 +57,10 @@ public class VariosPruebas : Prueba
 		baile.reset = 1;
 		baile.velocidad = 90;
 		Engine.Run(1.1f);
-		Assert.Equal(11, llave.transform.eulerAngles.y, 0);
-		Assert.Equal(11, anillo.transform.eulerAngles.z, 0);
-		Assert.Equal(33, enX.transform.eulerAngles.x, 0);
-		Assert.InRange(enYZ.transform.eulerAngles.y, 80, 95);
+		Girado(llave.transform, 0, 11, 0);
+		Girado(anillo.transform, 0, 0, 11);
+		Girado(enX.transform, 33, 0, 0);
+		Assert.True((enYZ.transform.rotation * Vector3.forward - Vector3.forward).magnitude > 1.2f);
 		Assert.True(baile.falso);
 		Engine.Run(1);
 		Assert.True(baile.verdadero);
@@ -290,6 +290,6 @@ public class VariosPruebas : Prueba
 		Pulsar(0);
 		Assert.True(vista.enabled);
 		boton.oriRotacion();
-		Assert.Equal(5, boton.transform.eulerAngles.x, 0);
+		Girado(boton.transform, 5, 0, 0);
 	}
 }

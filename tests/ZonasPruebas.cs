@@ -177,7 +177,7 @@ public class ZonasPruebas : Prueba
 		Engine.Run(9.1f);
 		Assert.Equal(0, j.forwardForce);
 		Assert.True(j.euler.y > 400);
-		Assert.Equal(j.euler.y % 360, j.transform.eulerAngles.y, 0);
+		Girado(j.transform, 0, j.euler.y, 0);
 		Assert.True(aviso.activeSelf);
 		Assert.Single(Controles("Button"));
 	}

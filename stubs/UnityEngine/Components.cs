@@ -12,7 +12,6 @@ namespace UnityEngine
 	{
 		public AudioClip clip;
 		public float volume = 1;
-		public bool loop;
 		public bool isPlaying { get; private set; }
 		public void Play() { isPlaying = true; }
 		public void Stop() { isPlaying = false; }
@@ -86,7 +85,6 @@ namespace UnityEngine
 	public class Light : Behaviour
 	{
 		public float intensity = 1;
-		public Color color = Color.white;
 	}
 
 	public class GUIElement : Behaviour { }
@@ -111,7 +109,6 @@ namespace UnityEngine
 		public float minSize = 0.1f, maxSize = 0.1f;
 		public Vector3 worldVelocity, localVelocity, rndVelocity;
 		public float angularVelocity, rndAngularVelocity;
-		public bool emit = true;
 	}
 
 	// A simple camera model: a perspective view from the camera's transform along its forward

@@ -22,7 +22,6 @@ namespace UnityEngine
 	public class GUIStyleState
 	{
 		public Texture2D background;
-		public Color textColor = Color.black;
 	}
 
 	[Serializable]
@@ -32,10 +31,7 @@ namespace UnityEngine
 		public Font font;
 		public int fontSize;
 		public bool richText;
-		public bool wordWrap;
-		public GUIStyleState normal = new GUIStyleState();
 		public GUIStyleState active = new GUIStyleState();
-		public GUIStyleState hover = new GUIStyleState();
 		// A style named by a string: the engine looks it up in the skin; here any style draws alike.
 		public static implicit operator GUIStyle(string name) { return new GUIStyle { name = name }; }
 	}
@@ -44,17 +40,14 @@ namespace UnityEngine
 	{
 		public Font font;
 		public GUIStyle box = new GUIStyle(), button = new GUIStyle(), label = new GUIStyle(),
-			textField = new GUIStyle(), textArea = new GUIStyle(), window = new GUIStyle();
+			textField = new GUIStyle(), textArea = new GUIStyle();
 	}
 
 	public class GUIContent
 	{
 		public string text = "";
 		public Texture image;
-		public GUIContent() { }
-		public GUIContent(string text) { this.text = text; }
 		public GUIContent(Texture image) { this.image = image; }
-		public GUIContent(string text, Texture image) { this.text = text; this.image = image; }
 	}
 
 	public class GUI
@@ -111,7 +104,6 @@ namespace UnityEngine
 
 		public static bool Button(Rect position, string text) { return Clicked(Record("Button", position, text, null)); }
 		public static bool Button(Rect position, Texture image) { return Clicked(Record("Button", position, "", image)); }
-		public static bool Button(Rect position, GUIContent content) { return Clicked(Record("Button", position, content.text, content.image)); }
 		public static void Label(Rect position, string text) { Record("Label", position, text, null); }
 		public static void Label(Rect position, Texture image) { Record("Label", position, "", image); }
 		public static void Box(Rect position, string text) { Record("Box", position, text, null); }

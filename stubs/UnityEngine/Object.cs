@@ -134,7 +134,7 @@ namespace UnityEngine
 	}
 
 	// Holds the world position and rotation; moving or turning a parent carries its children.
-	public class Transform : Component, IEnumerable
+	public class Transform : Component
 	{
 		Vector3 worldPosition;
 		Quaternion worldRotation = Quaternion.identity;
@@ -168,14 +168,6 @@ namespace UnityEngine
 			}
 		}
 
-		public Vector3 localPosition
-		{
-			get { return parentValue == null ? position : Quaternion.Inverse(parentValue.rotation) * (position - parentValue.position); }
-			set { position = parentValue == null ? value : parentValue.position + parentValue.rotation * value; }
-		}
-
-		public Vector3 eulerAngles { get { return rotation.eulerAngles; } set { rotation = Quaternion.Euler(value); } }
-
 		public Vector3 lossyScale
 		{
 			get { return parentValue == null ? localScale : Vector3.Scale(parentValue.lossyScale, localScale); }
@@ -197,12 +189,8 @@ namespace UnityEngine
 		}
 
 		public int childCount { get { return children.Count; } }
-		public Transform GetChild(int index) { return children[index]; }
-		public IEnumerator GetEnumerator() { return children.ToList().GetEnumerator(); }
 
 		public Vector3 forward { get { return rotation * Vector3.forward; } }
-		public Vector3 up { get { return rotation * Vector3.up; } }
-		public Vector3 right { get { return rotation * Vector3.right; } }
 
 		public void Translate(Vector3 translation) { position = position + rotation * translation; }
 		public void Translate(float x, float y, float z) { Translate(new Vector3(x, y, z)); }
@@ -212,7 +200,6 @@ namespace UnityEngine
 		public Vector3 TransformPoint(Vector3 p) { return position + rotation * Vector3.Scale(p, lossyScale); }
 		public Vector3 TransformDirection(Vector3 d) { return rotation * d; }
 		public Vector3 InverseTransformDirection(Vector3 d) { return Quaternion.Inverse(rotation) * d; }
-		public void LookAt(Transform target) { rotation = Quaternion.LookRotation(target.position - position); }
 	}
 
 	public class Behaviour : Component

@@ -25,7 +25,7 @@ namespace UnityEngine
 			max = c + half;
 		}
 
-		public Rigidbody attachedRigidbody { get { return gameObject.rigidbody; } }
+		internal Rigidbody attachedRigidbody { get { return gameObject.rigidbody; } }
 
 		public bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance)
 		{
@@ -49,24 +49,16 @@ namespace UnityEngine
 		internal override Vector3 Size { get { return Vector3.one * radius * 2; } }
 	}
 
-	public enum ForceMode { Force, Acceleration, Impulse, VelocityChange }
+	public enum ForceMode { Force, VelocityChange }
 
 	public class Rigidbody : Component
 	{
 		public Vector3 velocity;
-		public float mass = 1;
-		public bool isKinematic;
 
+		// A force acts over the fixed step; a velocity change at once (the body's mass is 1).
 		public void AddForce(Vector3 force, ForceMode mode = ForceMode.Force)
 		{
-			float dt = Time.fixedDeltaTime;
-			switch (mode)
-			{
-				case ForceMode.Force: velocity = velocity + force * (dt / mass); break;
-				case ForceMode.Acceleration: velocity = velocity + force * dt; break;
-				case ForceMode.Impulse: velocity = velocity + force / mass; break;
-				default: velocity = velocity + force; break;
-			}
+			velocity = velocity + (mode == ForceMode.VelocityChange ? force : force * Time.fixedDeltaTime);
 		}
 
 		public void AddRelativeForce(Vector3 force, ForceMode mode = ForceMode.Force) { AddForce(transform.rotation * force, mode); }
@@ -76,10 +68,8 @@ namespace UnityEngine
 	public struct RaycastHit
 	{
 		public Vector3 point;
-		public Vector3 normal;
 		public float distance;
 		public Collider collider;
-		public Transform transform { get { return collider ? collider.transform : null; } }
 	}
 
 	public struct ContactPoint
@@ -92,9 +82,7 @@ namespace UnityEngine
 	{
 		public Collider collider;
 		public GameObject gameObject { get { return collider.gameObject; } }
-		public Transform transform { get { return collider.transform; } }
 		public ContactPoint[] contacts;
-		public Vector3 relativeVelocity;
 	}
 
 	public static class Physics
@@ -129,7 +117,7 @@ namespace UnityEngine
 			foreach (GameObject g in Engine.Active())
 			{
 				Rigidbody body = g.rigidbody;
-				if (body && !body.isKinematic) g.transform.position = g.transform.position + body.velocity * dt;
+				if (body) g.transform.position = g.transform.position + body.velocity * dt;
 			}
 			List<Collider> all = Colliders();
 			foreach (var p in touching.ToList())

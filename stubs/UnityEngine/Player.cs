@@ -33,7 +33,7 @@ namespace UnityEngine
 		public int tapCount;
 	}
 
-	public enum KeyCode { None, Space, UpArrow, DownArrow, LeftArrow, RightArrow, U, Escape }
+	public enum KeyCode { None, UpArrow, DownArrow, U }
 
 	// What the host sets: touches, mouse, keys and buttons by name, axes, acceleration. A key or
 	// button pressed or released counts as "down" or "up" for the one frame that follows.
@@ -53,7 +53,6 @@ namespace UnityEngine
 		public static void SetAxis(string name, float value) { axes[name] = value; }
 		public static string Name(KeyCode key) { return key.ToString().Replace("Arrow", "").ToLowerInvariant(); }
 
-		public static bool GetKey(string name) { return held.Contains(name); }
 		public static bool GetKeyDown(string name) { return down.Contains(name); }
 		public static bool GetKeyDown(KeyCode key) { return GetKeyDown(Name(key)); }
 		public static bool GetKeyUp(string name) { return up.Contains(name); }
@@ -106,7 +105,6 @@ namespace UnityEngine
 		public static string GetString(string key, string defaultValue) { object v; return values.TryGetValue(key, out v) && v is string ? (string)v : defaultValue; }
 		public static void SetInt(string key, int value) { values[key] = value; }
 		public static void SetString(string key, string value) { values[key] = value ?? ""; }
-		public static bool HasKey(string key) { return values.ContainsKey(key); }
 		public static void DeleteKey(string key) { values.Remove(key); }
 		public static void DeleteAll() { values.Clear(); }
 	}
