@@ -33,8 +33,7 @@ public class VariosPruebas : Prueba
 		Engine.Run(1.5f);
 		Assert.Equal(1.5f, sube.transform.position.y, 1);
 		Assert.True(cae.transform.position.y < -10);
-		Assert.Equal(new Vector3(0, 0, 0), gira.transform.TransformDirection(Vector3.right) - Vector3.right);
-		Assert.Equal(-0.71f, gira.transform.forward.y, 2);
+		Girado(gira.transform, 135, 0, 0);
 		Assert.Equal(3, cangrejo.transform.position.x, 1);
 		Assert.Equal(1.5f, cangrejoY.transform.position.y, 1);
 		Assert.Equal(3, colcha.transform.position.y, 1);

@@ -183,8 +183,6 @@ namespace UnityEngine
 			foreach (Transform c in g.transform.children) MakeAsset(c.gameObject);
 		}
 
-		internal static void Wake(GameObject g) { }
-
 		internal static void Enabled(Behaviour b)
 		{
 			if (b.awoken && b.gameObject.activeInHierarchy) Call(b, "OnEnable");
@@ -207,7 +205,7 @@ namespace UnityEngine
 		}
 
 		// Sends a message by name, whatever its access, with its argument or without one.
-		public static void SendMessage(GameObject target, string name, object argument)
+		internal static void SendMessage(GameObject target, string name, object argument)
 		{
 			foreach (Component c in target.components.ToList())
 				if (c is MonoBehaviour && c && target) Call((Behaviour)c, name, argument, true);

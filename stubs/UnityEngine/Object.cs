@@ -65,7 +65,6 @@ namespace UnityEngine
 		public void SetActive(bool value)
 		{
 			activeSelfValue = value;
-			if (value) Engine.Wake(this);
 		}
 
 		public void SetActiveRecursively(bool state)
