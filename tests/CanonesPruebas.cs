@@ -14,15 +14,22 @@ public class CanonesPruebas : PruebaNivel
 		return bala;
 	}
 
-	[Fact]
-	public void ElCanonDisparaCadaNuevoValorSegundosYSePara()
+	// Un cañón de bolas que dispara cada nuevoValor segundos.
+	static disparoCanon Canon(float nuevoValor)
 	{
 		disparoCanon canon = Con<disparoCanon>();
 		canon.bola = true;
 		canon.missile = Bala();
 		canon.fuego = Prefab("fuego");
+		canon.nuevoValor = nuevoValor;
+		return canon;
+	}
+
+	[Fact]
+	public void ElCanonDisparaCadaNuevoValorSegundosYSePara()
+	{
+		disparoCanon canon = Canon(2);
 		canon.FuerzaDeLaBola = 70;
-		canon.nuevoValor = 2;
 		Engine.Run(1.9f);
 		Assert.Equal(0, Copias("bala"));
 		Engine.Run(0.2f);
@@ -44,11 +51,7 @@ public class CanonesPruebas : PruebaNivel
 	[Fact]
 	public void DesactivarScriptParaLosCanonesCercaYLosRearmaAlAlejarse()
 	{
-		disparoCanon canon = Con<disparoCanon>();
-		canon.bola = true;
-		canon.missile = Bala();
-		canon.fuego = Prefab("fuego");
-		canon.nuevoValor = 1;
+		disparoCanon canon = Canon(1);
 		Transform pulpo = Objeto("pulpo").transform;
 		desactivarScript d = Con<desactivarScript>();
 		d.objetoBuscar = pulpo;

@@ -282,17 +282,18 @@ public class EnemigosPruebas : PruebaNivel
 		GameObject quien = Caja("pulpo", "pulpo", Vector3.zero);
 		Engine.Run(1);
 		Girado(c.transform, 10, 0, 0);
-		quien.transform.position = new Vector3(50, 0, 0);
-		quien.tag = "cargador";
-		Engine.Step();
-		quien.transform.position = Vector3.zero;
-		Engine.Run(0.5f);
+		// Sale, vuelve a entrar con otra etiqueta y deja pasar medio segundo.
+		void Entra(string tag)
+		{
+			quien.transform.position = new Vector3(50, 0, 0);
+			quien.tag = tag;
+			Engine.Step();
+			quien.transform.position = Vector3.zero;
+			Engine.Run(0.5f);
+		}
+		Entra("cargador");
 		Girado(c.transform, 5, 0, 0);
-		quien.transform.position = new Vector3(50, 0, 0);
-		quien.tag = "cargador2";
-		Engine.Step();
-		quien.transform.position = Vector3.zero;
-		Engine.Run(0.5f);
+		Entra("cargador2");
 		Girado(c.transform, 5, 0, 0);
 	}
 

@@ -156,7 +156,7 @@ namespace UnityEngine
 				if (g && g.activeInHierarchy)
 					foreach (Component c in g.components.ToList())
 						if (c is MonoBehaviour && c && ((Behaviour)c).awoken) list.Add((Behaviour)c);
-			return list.Where(b => b && b.gameObject.activeInHierarchy).ToList();
+			return list;
 		}
 
 		internal static IEnumerable<GameObject> Active()
