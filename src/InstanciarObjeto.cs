@@ -46,15 +46,13 @@ public class InstanciarObjeto : MonoBehaviour
             
             pos = new Vector3(Mathf.Cos(angle), 0, Mathf.Sin(angle)) * radius + positionClone.transform.position;
             
-            Instantiate(NameFBX, pos, Quaternion.identity);
-            
-            // These Ai settings are written to the template after it is cloned, so only clones
-            // made in later iterations carry them.
             if(gameObject.tag == "enemigo")
             {
                 ((Ai)(NameFBX.GetComponent(typeof(Ai)))).objetivo = GameObject.Find("pulpoFBX").transform;
                 ((Ai)(NameFBX.GetComponent(typeof(Ai)))).distancia = 50;
             }
+            
+            Instantiate(NameFBX, pos, Quaternion.identity);
         }
     }
 

@@ -100,6 +100,7 @@ public class codigo : MonoBehaviour {
 	
 	public void Login () 
 	{
+		HayError = true;
 		 string entradaCodigo = formPassword;
 		  switch(entradaCodigo){
 			case "x00a1":

@@ -35,7 +35,7 @@ public virtual void  OnTriggerEnter ( Collider other   ){
 	 offset = transform.TransformPoint(offset);
      // add the transform.rotation
 	 GameObject instancia = Instantiate(missile, offset, transform.rotation) as GameObject;
-	 ((trayectoria)missile.transform.GetComponent(typeof(trayectoria))).fuerza = FuerzaDeLaBola;
+	 ((trayectoria)instancia.transform.GetComponent(typeof(trayectoria))).fuerza = FuerzaDeLaBola;
      Instantiate(fuego,transform.position,transform.rotation);	
 	}
 	

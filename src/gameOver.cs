@@ -191,6 +191,7 @@ public class gameOver : MonoBehaviour
             PlayerPrefs.SetInt("noregistrado",1);
            
             Application.LoadLevel("usuario");
+            yield break;
             
          
         }

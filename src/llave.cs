@@ -6,8 +6,11 @@ public class llave : MonoBehaviour{
 	public float duracion = 2.5f;
 	public bool verdadero;
 	
+	private float inicio;
+	
 	public void Start (){
 	
+		inicio = Time.time;
 		aranque();
 		
 	}
@@ -87,9 +90,8 @@ public class llave : MonoBehaviour{
 	public void Update(){
 		if(verdadero){
 			Color bn = guiText.material.color;
-			// Time.time counts from game start, not from when verdadero became true, so alpha may
-			// already be 0 when it is turned on.
-			float fralerpn = Time.time/duracion;
+			// Counts from the text's Start, so the fade lasts duracion seconds.
+			float fralerpn = (Time.time - inicio)/duracion;
 			bn.a =Mathf.Lerp(1,0,fralerpn);
 			guiText.material.color=bn;
 		}

@@ -37,6 +37,7 @@ public class puntosN2 : MonoBehaviour
 
     public virtual void Start()
     {
+        InvokeRepeating("eltiempo", 1.0f, 1.0f);
     }
 
     public virtual void Update()

@@ -29,14 +29,15 @@ public class CanonesPruebas : PruebaNivel
 	public void ElCanonDisparaCadaNuevoValorSegundosYSePara()
 	{
 		disparoCanon canon = Canon(2);
-		canon.FuerzaDeLaBola = 70;
+		canon.FuerzaDeLaBola = 80;
 		Engine.Run(1.9f);
 		Assert.Equal(0, Copias("bala"));
 		Engine.Run(0.2f);
 		Assert.Equal(1, Copias("bala"));
 		Assert.Equal(1, Copias("fuego"));
 		Assert.Equal(new Vector3(0, -2, 2), GameObject.Find("bala(Clone)").transform.position);
-		Assert.Equal(70, canon.missile.GetComponent<trayectoria>().fuerza);
+		Assert.Equal(80, GameObject.Find("bala(Clone)").GetComponent<trayectoria>().fuerza);
+		Assert.Equal(50, canon.missile.GetComponent<trayectoria>().fuerza);
 		canon.parar();
 		Engine.Run(2.5f);
 		Assert.Equal(1, Copias("fuego"));
@@ -70,6 +71,7 @@ public class CanonesPruebas : PruebaNivel
 		Nivel("final-nivel3");
 		disparoManualCanon manual = Caja("manual", "Untagged", new Vector3(0, 40, 0), true).AddComponent<disparoManualCanon>();
 		manual.bola = true;
+		manual.FuerzaDeLaBola = 80;
 		manual.missile = Bala();
 		manual.missile.AddComponent<BoxCollider>().isTrigger = true;
 		manual.missile.AddComponent<Rigidbody>();
@@ -78,6 +80,8 @@ public class CanonesPruebas : PruebaNivel
 		Engine.Step();
 		GameObject bala = GameObject.Find("bala(Clone)");
 		Assert.Equal(new Vector3(0, 40, 0), bala.transform.position);
+		Assert.Equal(80, bala.GetComponent<trayectoria>().fuerza);
+		Assert.Equal(50, manual.missile.GetComponent<trayectoria>().fuerza);
 		Engine.Run(0.5f);
 		Assert.True(bala.transform.position.z > 0);
 		Engine.Run(1.6f);
@@ -362,6 +366,20 @@ public class CanonesPruebas : PruebaNivel
 		Assert.Equal(siguiente, PlayerPrefs.GetInt("nivel"));
 		Assert.Equal(siguiente, PlayerPrefs.GetInt("trans"));
 		Assert.Equal(maximo, PlayerPrefs.GetInt("puntosMaxi"));
+	}
+
+	[Fact]
+	public void PuntosN2CuentaSuTiempoYPasaDeNivel()
+	{
+		PlayerPrefs.SetInt("nivel", 1);
+		Con<puntosN2>().tiempo = 3;
+		Engine.Step();
+		Assert.Equal(2, PlayerPrefs.GetInt("nivel"));
+		Engine.Run(2.9f);
+		Assert.NotEqual("tiempo2", Application.loadedLevelName);
+		Engine.Run(0.2f);
+		Assert.Equal("tiempo2", Application.loadedLevelName);
+		Assert.Equal(3, PlayerPrefs.GetInt("nivel"));
 	}
 
 	[Fact]

@@ -73,7 +73,7 @@ public class EnemigosPruebas : PruebaNivel
 	{
 		Blanco(new Vector3(0, 0, 50));
 		GameObject plantilla = Objeto("tiburonPlantilla", "copia");
-		plantilla.AddComponent<Ai>().objetivo = plantilla.transform;
+		plantilla.AddComponent<Ai>();
 		InstanciarObjeto corro = Con<InstanciarObjeto>("generador", "enemigo");
 		corro.nombreDelClone = "tiburonPlantilla";
 		corro.numberOfObjects = 4;
@@ -84,9 +84,10 @@ public class EnemigosPruebas : PruebaNivel
 		Assert.Equal(4, copias.Length);
 		Assert.Equal(new Vector3(2, 0, 0), copias[0].transform.position);
 		Assert.Equal(new Vector3(0, 0, -2), copias[3].transform.position);
-		Assert.Equal(copias[0].transform, copias[0].GetComponent<Ai>().objetivo);
-		Assert.Equal(50, copias[1].GetComponent<Ai>().distancia);
-		Assert.Equal("pulpoFBX", copias[1].GetComponent<Ai>().objetivo.name);
+		Assert.All(copias, c => Assert.Equal("pulpoFBX", c.GetComponent<Ai>().objetivo.name));
+		Assert.All(copias, c => Assert.Equal(50, c.GetComponent<Ai>().distancia));
+		Engine.Run(0.1f);
+		Assert.Empty(Engine.Exceptions);
 	}
 
 	[Fact]

@@ -114,6 +114,18 @@ public class MenusPruebas : Prueba
 	}
 
 	[Fact]
+	public void TrasUnCodigoErroneoUnoBuenoLlevaALaPolitica()
+	{
+		Escena("EntradaCodigo", () => Con<codigo>());
+		Escribir(0, "zz999");
+		Pulsar(0);
+		Escribir(0, "xa0b2");
+		Pulsar(0);
+		Assert.True(Esperar(() => Application.loadedLevelName == "politicas"));
+		Assert.Equal("xa0b2", PlayerPrefs.GetString("codigo"));
+	}
+
+	[Fact]
 	public void CodigoSegundoBotonVuelveAlMenu()
 	{
 		Escena("EntradaCodigo", () => Con<codigo>());

@@ -379,6 +379,18 @@ public class NivelPruebas : PruebaNivel
 	}
 
 	[Fact]
+	public void ElTextoDeLaLlaveSeDesvaneceDesdeQueEmpieza()
+	{
+		Engine.Run(10);
+		GUIText texto = Con<GUIText>();
+		texto.gameObject.AddComponent<llave>().verdadero = true;
+		Engine.Step();
+		Assert.True(texto.material.color.a > 0.95f);
+		Engine.Run(1.25f);
+		Assert.Equal(0.5f, texto.material.color.a, 1);
+	}
+
+	[Fact]
 	public void AlTerminarLasVidasSeConviertenEnPuntosYSeVanLosTiburones()
 	{
 		Nivel("nivel3", () => fundido.AddComponent<AudioSource>());

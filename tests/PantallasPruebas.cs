@@ -271,14 +271,22 @@ public class PantallasPruebas : Prueba
 		Assert.Equal("http://www.game.example/listado/1", Engine.OpenedURLs.Single());
 		Pulsar(2);
 		Assert.True(Engine.QuitRequested);
-		Pulsar(0);
-		Assert.Equal(1, PlayerPrefs.GetInt("noregistrado"));
-		Assert.Equal("usuario", Application.loadedLevelName);
-		PlayerPrefs.SetInt("puntos", 120);
-		FinDePartida();
 		Pulsar(1);
 		Assert.Equal(0, PlayerPrefs.GetInt("puntos"));
 		Assert.Equal("mapa", Application.loadedLevelName);
+	}
+
+	[Fact]
+	public void FinDePartidaSinRegistroPideElRegistroYNoEnvia()
+	{
+		PlayerPrefs.SetString("privacidad", "p");
+		PlayerPrefs.SetInt("puntos", 120);
+		int marca = Servidor.Log.Count;
+		FinDePartida();
+		Pulsar(0);
+		Assert.Equal(1, PlayerPrefs.GetInt("noregistrado"));
+		Assert.Equal("usuario", Application.loadedLevelName);
+		Assert.False(Esperar(() => Anotado(marca).Contains("myform_puntos"), 1));
 	}
 
 	[Fact]
