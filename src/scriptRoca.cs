@@ -44,8 +44,8 @@ public class scriptRoca : MonoBehaviour{//Creamos la clase scriptRoca y
 		//se restara una vida del jugador y desaparecera la roca.
 		public virtual void  OnTriggerEnter ( Collider  other  ){
 			
-		// Only the object tagged jugador costs a life; rocks touching other colliders pass through
-		// unchanged.
+		// Only the object tagged jugador costs a life and only a shot tagged disparo scores; rocks
+		// touching other colliders pass through unchanged.
 		if(other.gameObject.tag == "jugador"){//para evitarnos problemas con las otras rocas
 			//aqui cojemos la vida del jugador quitandole una vida
 			(other.GetComponent(typeof(scriptPlayer)) as scriptPlayer).vida_del_jugador-- ;//Le cojemos el
@@ -69,6 +69,14 @@ public class scriptRoca : MonoBehaviour{//Creamos la clase scriptRoca y
 		(restarVida.transform.GetComponent(typeof(scriptGameState)) as scriptGameState).quitarVida();
 		
 		
+		}
+		//Cuando un disparo de la nave da en la roca sumamos un punto,
+		//quitamos el disparo y mandamos la roca otra vez adelante
+		if(other.gameObject.tag == "disparo"){
+			(restarVida.transform.GetComponent(typeof(scriptGameState)) as scriptGameState).AddPuntos();
+			Destroy(other.gameObject);
+			Vector3 posicion = new Vector3 (UnityEngine.Random.Range(-8f, 8f), (int)UnityEngine.Random.Range (-8, 8), UnityEngine.Random.Range( 60f, 73f));
+			transform.position = posicion;
 		}
 	}
 	//fin de la funcion OnTriggerEnter

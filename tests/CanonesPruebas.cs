@@ -334,22 +334,55 @@ public class CanonesPruebas : PruebaNivel
 	}
 
 	[Fact]
-	public void ElEstadoDaUnaVidaA30PuntosPasaDeNivelA60YTerminaSinVidas()
+	public void CadaDisparoQueDaEnLaRocaSumaUnPuntoYLaMandaAtras()
 	{
 		scriptGameState.vida = 5;
 		scriptGameState.puntos = 0;
 		scriptGameState estado = Con<scriptGameState>();
-		for (int i = 0; i < 31; i++) estado.AddPuntos();
-		Assert.Equal(6, scriptGameState.vida);
-		for (int i = 0; i < 30; i++) estado.AddPuntos();
-		Engine.Step();
-		Assert.Equal("nivel2", Application.loadedLevelName);
+		scriptPlayer nave = Caja("nave", "jugador", Vector3.zero).AddComponent<scriptPlayer>();
+		GameObject disparo = Prefab("disparo");
+		disparo.tag = "disparo";
+		disparo.AddComponent<BoxCollider>().isTrigger = true;
+		moveThis vuelo = disparo.AddComponent<moveThis>();
+		vuelo.translationSpeedY = 0;
+		vuelo.translationSpeedZ = 20;
+		nave.disparo = disparo.transform;
+		nave.arma = Objeto("arma").transform;
+		nave.arma.position = new Vector3(0, 0, 1);
+		nave.arma2 = Objeto("arma2").transform;
+		nave.arma2.position = new Vector3(5, 0, 1);
+		scriptRoca roca = Caja("roca", "Untagged", Vector3.zero, true).AddComponent<scriptRoca>();
+		roca.restarVida = estado.gameObject;
+		// El disparo del arma da en la roca que viene; el del arma2 pasa de largo.
+		void Disparar()
+		{
+			roca.transform.position = new Vector3(0, 0, 10);
+			Input.Press("space");
+			Engine.Run(0.6f);
+		}
+		Disparar();
+		Assert.True(Dibujado("Puntuacion:1"));
+		Assert.Equal(5, GameObject.FindGameObjectsWithTag("disparo").Single().transform.position.x);
+		Assert.True(roca.transform.position.z >= 48);
 		Assert.Equal(5, scriptGameState.vida);
-		estado = Con<scriptGameState>();
+		scriptGameState.puntos = 30;
+		Disparar();
+		Assert.Equal(31, scriptGameState.puntos);
+		Assert.Equal(6, scriptGameState.vida);
+		scriptGameState.puntos = 60;
+		Disparar();
+		Assert.Equal("nivel2", Application.loadedLevelName);
+	}
+
+	[Fact]
+	public void SinVidasElEstadoLlevaAlFinDePartida()
+	{
 		scriptGameState.vida = 0;
+		scriptGameState.puntos = 3;
+		Con<scriptGameState>();
 		Engine.Step();
 		Assert.Equal("Game_Over", Application.loadedLevelName);
-		Assert.Equal(5, scriptGameState.vida);
+		Assert.Equal(5, scriptGameState.vida);		Assert.Equal(0, scriptGameState.puntos);
 	}
 
 	[Theory]
