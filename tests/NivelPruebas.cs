@@ -404,6 +404,9 @@ public class NivelPruebas : PruebaNivel
 		Assert.Equal(48, PlayerPrefs.GetInt("puntos"));
 		Assert.False(fundido.activeSelf);
 		Assert.True(siguiente.GetComponent<tiempoEspera>().enabled);
+		fundido.GetComponent<tiempoVidasPuntos>().puntuacion(1);
+		Engine.Run(1);
+		Assert.Equal(48, Puntos);
 		Engine.Run(3);
 		Assert.Equal("tiempo2", Application.loadedLevelName);
 	}
