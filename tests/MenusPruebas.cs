@@ -77,6 +77,19 @@ public class MenusPruebas : Prueba
 	}
 
 	[Fact]
+	public void ElCodigoDelUltimoCentroTieneSuEntradaEnLaLista()
+	{
+		Escena("EntradaCodigo", () => Con<codigo>());
+		Escribir(0, "l6zn0");
+		Pulsar(0);
+		Assert.True(Esperar(() => Application.loadedLevelName == "politicas"));
+		Assert.Equal(30, PlayerPrefs.GetInt("centro"));
+		Assert.Equal("l6zn0", PlayerPrefs.GetString("elcodigo"));
+		Assert.Equal("http://www.game.example/listado/30", PlayerPrefs.GetString("url_listado"));
+		Assert.StartsWith("Politica de privacidad del Centro 30", PlayerPrefs.GetString("privacidad"));
+	}
+
+	[Fact]
 	public void ElCodigoXk0i2SeGuardaTalCual()
 	{
 		Escena("EntradaCodigo", () => Con<codigo>());
