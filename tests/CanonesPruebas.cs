@@ -305,19 +305,28 @@ public class CanonesPruebas : PruebaNivel
 		Assert.False(dentro);
 	}
 
-	[Fact]
-	public void ElJugadorDeRocasSeMueveDisparaYPierdeVidas()
+	// El juego de las rocas: su estado, la nave con sus dos armas y ese disparo, y una roca ahí.
+	static scriptRoca Rocas(GameObject disparo, Vector3 posicionRoca, out scriptPlayer nave)
 	{
 		scriptGameState.vida = 5;
 		scriptGameState.puntos = 0;
 		scriptGameState estado = Con<scriptGameState>();
-		scriptPlayer nave = Caja("nave", "jugador", Vector3.zero).AddComponent<scriptPlayer>();
-		nave.disparo = Prefab("disparo").transform;
+		nave = Caja("nave", "jugador", Vector3.zero).AddComponent<scriptPlayer>();
+		nave.disparo = disparo.transform;
 		nave.arma = Objeto("arma").transform;
+		nave.arma.position = new Vector3(0, 0, 1);
 		nave.arma2 = Objeto("arma2").transform;
-		scriptRoca roca = Caja("roca", "Untagged", new Vector3(0, 0, 6), true).AddComponent<scriptRoca>();
+		nave.arma2.position = new Vector3(5, 0, 1);
+		scriptRoca roca = Caja("roca", "Untagged", posicionRoca, true).AddComponent<scriptRoca>();
 		roca.explosion2 = Prefab("explosion").transform;
 		roca.restarVida = estado.gameObject;
+		return roca;
+	}
+
+	[Fact]
+	public void ElJugadorDeRocasSeMueveDisparaYPierdeVidas()
+	{
+		scriptRoca roca = Rocas(Prefab("disparo"), new Vector3(0, 0, 6), out scriptPlayer nave);
 		Input.Press("space");
 		Engine.Run(0.6f);
 		Assert.Equal(2, Copias("disparo"));
@@ -336,23 +345,13 @@ public class CanonesPruebas : PruebaNivel
 	[Fact]
 	public void CadaDisparoQueDaEnLaRocaSumaUnPuntoYLaMandaAtras()
 	{
-		scriptGameState.vida = 5;
-		scriptGameState.puntos = 0;
-		scriptGameState estado = Con<scriptGameState>();
-		scriptPlayer nave = Caja("nave", "jugador", Vector3.zero).AddComponent<scriptPlayer>();
 		GameObject disparo = Prefab("disparo");
 		disparo.tag = "disparo";
 		disparo.AddComponent<BoxCollider>().isTrigger = true;
 		moveThis vuelo = disparo.AddComponent<moveThis>();
 		vuelo.translationSpeedY = 0;
 		vuelo.translationSpeedZ = 20;
-		nave.disparo = disparo.transform;
-		nave.arma = Objeto("arma").transform;
-		nave.arma.position = new Vector3(0, 0, 1);
-		nave.arma2 = Objeto("arma2").transform;
-		nave.arma2.position = new Vector3(5, 0, 1);
-		scriptRoca roca = Caja("roca", "Untagged", Vector3.zero, true).AddComponent<scriptRoca>();
-		roca.restarVida = estado.gameObject;
+		scriptRoca roca = Rocas(disparo, Vector3.zero, out _);
 		// El disparo del arma da en la roca que viene; el del arma2 pasa de largo.
 		void Disparar()
 		{
