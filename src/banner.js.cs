@@ -78,12 +78,13 @@ public virtual System.Collections.IEnumerator  cargarBanner (){
 	XmlNode wrapperNode = xml.LastChild;
 	
 	Debug.Log(RuntimeServices.op_Addition("hay error", wrapperNode));
-	// The last top-level node should be an element named wrapper; otherwise only an error is
-	// logged.
+	// The last top-level node should be an element named wrapper; otherwise the error is logged
+	// and nothing is saved.
 	if (wrapperNode.Name != "wrapper")
 	{
 	    Debug.LogError("This is not a wrapper file");
 		HayError=false;
+		yield break;
 		}
 	
 	Debug.Log("got data");

@@ -19,8 +19,6 @@ public class bannerLogo : MonoBehaviour
     public bannerLogo()
     {
         rectBanner = true;
-        Widthbanner = Screen.width / 2;
-        Heightbanner = Screen.height / 8;
     }
 
     /// <summary>
@@ -61,6 +59,8 @@ public class bannerLogo : MonoBehaviour
 
     public virtual void Main()
     {
+        Widthbanner = Screen.width / 2;
+        Heightbanner = Screen.height / 8;
         nombreBanner = PlayerPrefs.GetString("Cbanner");
         bannerActivado = PlayerPrefs.GetInt("bannerURLActi");
         print(nombreBanner);

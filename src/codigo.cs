@@ -366,6 +366,7 @@ if (www.error != null)
                                  Debug.LogError("This is not a wrapper file");
                                  
                                  HayError = false;
+                                 yield break;
                              }
                       
                          Debug.Log("got data");

@@ -79,6 +79,7 @@ public class datos : MonoBehaviour {
 
  		} else {
         print (w.error);
+        w.Dispose();
         }
 		
 	}

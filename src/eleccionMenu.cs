@@ -115,6 +115,7 @@ public class eleccionMenu : UnityEngine.MonoBehaviour
 			if (cabezeraXml.Name != "wrapper") {
 				UnityEngine.Debug.LogError("This is not a wrapper file");
 				this.HayError = false;
+				yield break;
 			}
 			UnityEngine.Debug.Log("got data");
 			int cnodeCount = cabezeraXml.ChildNodes.Count;

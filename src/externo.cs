@@ -18,6 +18,7 @@ public class externo : MonoBehaviour
     WWW www = new WWW(url);
     Debug.Log("Coneccion");
    yield return www;
+   if (www.error != null) { Debug.Log(www.error); yield break; }
 
    Debug.Log("Lectura completada");
   System.Xml.XmlDocument xml = new System.Xml.XmlDocument();
@@ -26,7 +27,7 @@ public class externo : MonoBehaviour
     xml.LoadXml(www.text);
     System.Xml.XmlNode wrapperNode = xml.LastChild;
         Debug.Log(wrapperNode);
-    if(wrapperNode.Name != "wrapper") Debug.LogError("This is not a wrapper file");
+    if(wrapperNode.Name != "wrapper") { Debug.LogError("This is not a wrapper file"); yield break; }
 
     Debug.Log("got data");
             int cnodeCount = wrapperNode.ChildNodes.Count;

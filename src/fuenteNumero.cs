@@ -6,8 +6,7 @@ public class fuenteNumero : MonoBehaviour
 	}
 
 	/// <summary>
-	/// A stored "nivel" of 0 also covers a key that was never saved, so the level is set to 1;
-	/// nivel itself stays 0 on that path.
+	/// A stored "nivel" of 0 also covers a key that was never saved, so the level is set to 1.
 	/// </summary>
 	public void Main () {
 		chequeo=1;
@@ -15,6 +14,7 @@ public class fuenteNumero : MonoBehaviour
 		if (PlayerPrefs.GetInt("nivel")==0){
 			print("no");
 			prepararNivel();
+			nivel = 1;
 		}
 		else{
 			nivel = PlayerPrefs.GetInt("nivel");
@@ -61,8 +61,7 @@ public class fuenteNumero : MonoBehaviour
 		GUI.Box(new Rect(Screen.width/2 - (valorAncho/2), Screen.height/2 , valorAncho, 35), "Puntuacion:" + puntos );
 
 		string texto = null;
-		// Any nivel outside 1 to 4, including the 0 left on a first run, shows the unknown-error
-		// text.
+		// Any nivel outside 1 to 4 shows the unknown-error text.
 		switch(nivel){
 		case 1 :
 			texto = "Enhorabuena Nivel 1 superado!!";

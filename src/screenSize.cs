@@ -9,16 +9,6 @@ public class screenSize : MonoBehaviour
     public string ancho;
     public int tamano;
 
-    /// <summary>
-    /// Reads Screen in the constructor. Unity may call it off the main thread, and these fields are
-    /// not refreshed later.
-    /// </summary>
-    public screenSize()
-    {
-        pantallaAncho = Screen.width;
-        pantallaAlto = Screen.height;
-    }
-
     public virtual void  Start()
     {
 
@@ -38,6 +28,7 @@ public class screenSize : MonoBehaviour
     }
     public virtual void  Main()
     {
-
+        pantallaAncho = Screen.width;
+        pantallaAlto = Screen.height;
     }
 }

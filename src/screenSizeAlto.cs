@@ -8,12 +8,6 @@ public class screenSizeAlto : MonoBehaviour
     public int pantallaAlto;
     public string alto;
 
-    public screenSizeAlto()
-    {
-        pantallaAncho = Screen.width;
-        pantallaAlto = Screen.height;
-    }
-
     public virtual void  Start()
     {
 
@@ -29,6 +23,7 @@ public class screenSizeAlto : MonoBehaviour
     }
     public virtual void  Main()
     {
-
+        pantallaAncho = Screen.width;
+        pantallaAlto = Screen.height;
     }
 }

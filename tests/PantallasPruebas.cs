@@ -340,7 +340,7 @@ public class PantallasPruebas : Prueba
 		Con<fuenteNumero>();
 		Engine.Step();
 		Assert.Equal(1, PlayerPrefs.GetInt("nivel"));
-		Assert.True(Dibujado("error desconocido"));
+		Assert.True(Dibujado("Enhorabuena Nivel 1 superado!!"));
 		Assert.True(Dibujado("Puntuacion:0"));
 	}
 
