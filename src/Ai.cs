@@ -100,9 +100,8 @@ public class Ai : MonoBehaviour {//Creamos nuestra clase Ai y heredamos de la cl
 					verdaderoFalso =1;//y que es verdadero y falta saber la distancia y se quedo mirando.
 					return verdaderoFalso;//retornamos verdaderFalso para que sea valido
 				}//fin de tag
-				// Any other hit also sets the field to 1 while the method returns 0; with nothing
-				// hit the field keeps its last value.
-				verdaderoFalso =1;
+				// Any other hit sets the field to 0; with nothing hit the field keeps its last value.
+				verdaderoFalso =0;
 			}//fin de si hay algun pulpo en el alcance del linecast
 			return 0;//retornamos 0
 		}//fin de else

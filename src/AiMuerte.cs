@@ -43,8 +43,8 @@ public class AiMuerte : MonoBehaviour{
 	public virtual void  veamos (){
 	}
 	/// <summary>
-	/// In range, any Linecast hit sets 1. Out of range sets 2. In range with no hit keeps the
-	/// previous value.
+	/// In range, a Linecast hit on the pulpo sets 1 and any other hit 0. Out of range sets 2. In
+	/// range with no hit keeps the previous value.
 	/// </summary>
 	public virtual int Alcance ()
 	{
@@ -59,7 +59,7 @@ public class AiMuerte : MonoBehaviour{
 					verdaderoFalso = 1;
 					return verdaderoFalso;
 				}
-			verdaderoFalso = 1;
+			verdaderoFalso = 0;
 			}
 			
 			

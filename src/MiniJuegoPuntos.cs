@@ -82,7 +82,7 @@ public class MiniJuegoPuntos : MonoBehaviour {
 	
 	public virtual string enhoraBuena(){
 		puntosAnterior = PlayerPrefs.GetInt("MejorPuntuacions");
-		if(puntosAnterior >= puntos){
+		if(puntos > puntosAnterior){
 			eltextop = " :Puntos !!Record superado!!";
 		}
 		else{

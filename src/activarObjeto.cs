@@ -19,7 +19,7 @@ public class activarObjeto : MonoBehaviour {
 	public virtual void  OnTriggerEnter ( Collider other   ){
 		objetoAActivar.gameObject.SetActive(true);
 		for (int a = 0; a < destruirObjetos.Length; a++)
-			Destroy(destruirObjetos[a].gameObject);
+			Destroy(destruirObjetos[a]);
 	}
 	
 	public virtual void  Main (){

@@ -31,14 +31,15 @@ public class activarSonido : MonoBehaviour
 	public virtual void OnTriggerEnter(Collider objetivo)
 	{
 		((AudioSource) this.audio).Play();
+		CancelInvoke("eltiempo");
 		InvokeRepeating("eltiempo", 1f, 1f);
 	}
 	
 	public virtual void eltiempo()
 	{
-		// At zero, every repeating invoke on this component is cancelled and the sound stops. With
-		// tiempo 3, that is three seconds in.
-		if ((this.tiempo -= 1) == 0)
+		// At zero or below, every repeating invoke on this component is cancelled and the sound
+		// stops. With tiempo 3, that is three seconds in.
+		if ((this.tiempo -= 1) <= 0)
 		{
 			CancelInvoke();
 			((AudioSource) this.audio).Stop();

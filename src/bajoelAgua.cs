@@ -7,14 +7,18 @@ public class bajoelAgua : MonoBehaviour
 {
 
 	public int underwaterLevel = 7;
-	private bool defaultFog = RenderSettings.fog;
-	private Color defaultFogColor = RenderSettings.fogColor;
-	private float defaultFogDensity = RenderSettings.fogDensity;
-	private Material defaultSkybox = RenderSettings.skybox;
+	private bool defaultFog;
+	private Color defaultFogColor;
+	private float defaultFogDensity;
+	private Material defaultSkybox;
 	public Material noSkybox;
 
 	public void Start()
 	{
+		defaultFog = RenderSettings.fog;
+		defaultFogColor = RenderSettings.fogColor;
+		defaultFogDensity = RenderSettings.fogDensity;
+		defaultSkybox = RenderSettings.skybox;
 		camera.backgroundColor = new Color(0, 0.4f, 0.7f, 1);
 	}
 

@@ -102,7 +102,7 @@ public class mandosCanon : MonoBehaviour
 		GUI.skin.label.fontSize = GUI.skin.box.fontSize = GUI.skin.button.fontSize = fontSize;
 		
 		
-		if(QueNivelEs == "final-nivel3" || QueNivelEs=="tutorial6" || !string.IsNullOrEmpty("introsceneFinal"))
+		if(QueNivelEs == "final-nivel3" || QueNivelEs=="tutorial6" || QueNivelEs=="introsceneFinal")
 		{
 			if(GUI.Button (new Rect(anchoGui*2.9f,altoGui*3,anchoPantalla/4,altoPantalla/2),imagenDisparo))
 			{

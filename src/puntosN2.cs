@@ -64,8 +64,7 @@ public class puntosN2 : MonoBehaviour
         Instantiate(choque, transform.position, transform.rotation);
         puntos += 10;
         print(puntos);
-        // puntosMaxi stays 0 unless Main found a nonzero saved score, so without a save the first
-        // point already passes it.
+        // puntosMaxi stays 0 when no target is saved, so then the first point already passes it.
         if(puntos > puntosMaxi)
         {
             PlayerPrefs.SetInt("puntos", puntos);
@@ -155,11 +154,11 @@ public class puntosN2 : MonoBehaviour
 
     public virtual void Main()
     {
-        // A saved score of 0 counts as no save, and then puntosMaxi is not read.
+        puntosMaxi = PlayerPrefs.GetInt("puntosMaxi");
+        // A saved score of 0 counts as no save.
         if(PlayerPrefs.GetInt("puntos") != 0)
         {
             puntos = PlayerPrefs.GetInt("puntos");
-            puntosMaxi = PlayerPrefs.GetInt("puntosMaxi");
             print(RuntimeServices.op_Addition("ahora los puntos son ", puntos));
         }
         else

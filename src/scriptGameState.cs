@@ -48,9 +48,9 @@ public class scriptGameState : MonoBehaviour
         }
         if(puntos == 60)
         {
-            vida += 2;
             Application.LoadLevel("nivel2");
             vida = 5;
+            vida += 2;
             puntos = 0;
         }
         puntos++;

@@ -59,7 +59,7 @@ public class zonaClone : UnityEngine.MonoBehaviour {
 					((moverElementos)obj[j].transform.GetComponent(typeof(moverElementos))).MoverB_elementos();
 					if (devolverRotObjetoOri)
 					{
-						((moverElementos)obj[0].transform.GetComponent(typeof(moverElementos))).RotarB_elementos();
+						((moverElementos)obj[j].transform.GetComponent(typeof(moverElementos))).RotarB_elementos();
 					}
 				}
 			}

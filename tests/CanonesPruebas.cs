@@ -114,13 +114,16 @@ public class CanonesPruebas : PruebaNivel
 	[Fact]
 	public void ElBarcoDelPirataDisparaConSuCadenciaYSeMueve()
 	{
-		disparoManualCanon canon = Con<disparoManualCanon>();
-		canon.barril = canon.activarInstancias = true;
-		canon.LanzarBarril = Prefab("barril");
-		mandosCanon mandos = Con<mandosCanon>();
-		mandos.canon2 = canon.transform;
-		mandos.fireRate = 1;
-		Engine.Step();
+		mandosCanon mandos = null;
+		Escena("final-nivel3", () =>
+		{
+			disparoManualCanon canon = Con<disparoManualCanon>();
+			canon.barril = canon.activarInstancias = true;
+			canon.LanzarBarril = Prefab("barril");
+			mandos = Con<mandosCanon>();
+			mandos.canon2 = canon.transform;
+			mandos.fireRate = 1;
+		});
 		Pulsar(0);
 		Pulsar(0);
 		Assert.Equal(1, Copias("barril"));
@@ -278,9 +281,9 @@ public class CanonesPruebas : PruebaNivel
 		Engine.Step();
 		Assert.True(tercero.activeSelf);
 		Assert.Equal("tema2", musica.audio.clip.name);
-		Assert.Equal(" :Puntos", marcador.enhoraBuena());
-		PlayerPrefs.SetInt("MejorPuntuacions", 8000);
 		Assert.Equal(" :Puntos !!Record superado!!", marcador.enhoraBuena());
+		PlayerPrefs.SetInt("MejorPuntuacions", 7001);
+		Assert.Equal(" :Puntos", marcador.enhoraBuena());
 	}
 
 	[Fact]
@@ -440,5 +443,17 @@ public class CanonesPruebas : PruebaNivel
 		n2.eltiempo();
 		Engine.Step();
 		Assert.Equal("Gameover", Application.loadedLevelName);
+	}
+
+	[Fact]
+	public void PuntosN2SinPuntosGuardadosTambienLeeSuObjetivo()
+	{
+		PlayerPrefs.SetInt("puntosMaxi", 20);
+		Caja("pulpo", "pulpo", Vector3.zero).AddComponent<puntosN2>().choque = Prefab().transform;
+		Engine.Step();
+		Caja("o", "otra", Vector3.zero, true);
+		Engine.Step();
+		Assert.Equal(1, puntosN2.puntos);
+		Assert.NotEqual("transicion", Application.loadedLevelName);
 	}
 }

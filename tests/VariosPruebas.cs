@@ -239,6 +239,11 @@ public class VariosPruebas : Prueba
 		Assert.Equal(5, musica.tiempoEntreMusica, 0);
 		p.enmarcha();
 		Assert.True(p.audio.isPlaying);
+		Caja("otro", "Untagged", new Vector3(20, 0, 0));
+		Engine.Step();
+		Assert.True(sonido.audio.isPlaying);
+		Engine.Run(1.1f);
+		Assert.False(sonido.audio.isPlaying);
 	}
 
 	[Fact]

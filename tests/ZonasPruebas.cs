@@ -55,6 +55,17 @@ public class ZonasPruebas : Prueba
 		Engine.Step();
 		Assert.Equal(1, cajas[0].transform.position.y);
 		Assert.Equal(3, cajas[2].transform.position.y);
+
+		zonaClone vuelta = Caja("vuelta", "Untagged", new Vector3(50, 0, 0), true).AddComponent<zonaClone>();
+		vuelta.soloElementos = vuelta.devolverElObjetoOri = vuelta.devolverRotObjetoOri = true;
+		moverElementos[] giran = Enumerable.Range(0, 3).Select(i => { moverElementos m = Con<moverElementos>(); m.rot_y = 90; return m; }).ToArray();
+		vuelta.obj = giran.Select(c => c.transform).ToArray();
+		Object.Destroy(giran[0].gameObject);
+		Engine.Step();
+		Pulpo(new Vector3(50, 0, 0));
+		Engine.Step();
+		Girado(giran[1].transform, 0, 90, 0);
+		Girado(giran[2].transform, 0, 90, 0);
 	}
 
 	[Fact]
