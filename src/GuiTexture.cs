@@ -40,67 +40,67 @@ public class GuiTexture : MonoBehaviour
 	public virtual void vidasJugadores(System.Object vidas)
 	{
 		System.Object suiteVariable1 = vidas;
-		if (RuntimeServices.EqualityOperator(suiteVariable1, (System.Object) (1)))
+		if (RuntimeServices.EqualityOperator(suiteVariable1, 1))
 		{
 			this.guiTexture.texture = this.someTexture1;
 		}
 		else
 		{
-			if (RuntimeServices.EqualityOperator(suiteVariable1, (System.Object) (2)))
+			if (RuntimeServices.EqualityOperator(suiteVariable1, 2))
 			{
 				this.guiTexture.texture = this.someTexture2;
 			}
 			else
 			{
-				if (RuntimeServices.EqualityOperator(suiteVariable1, (System.Object) (3)))
+				if (RuntimeServices.EqualityOperator(suiteVariable1, 3))
 				{
 					this.guiTexture.texture = this.someTexture3;
 				}
 				else
 				{
-					if (RuntimeServices.EqualityOperator(suiteVariable1, (System.Object) (4)))
+					if (RuntimeServices.EqualityOperator(suiteVariable1, 4))
 					{
 						this.guiTexture.texture = this.someTexture4;
 					}
 					else
 					{
-						if (RuntimeServices.EqualityOperator(suiteVariable1, (System.Object) (5)))
+						if (RuntimeServices.EqualityOperator(suiteVariable1, 5))
 						{
 							this.guiTexture.texture = this.someTexture5;
 						}
 						else
 						{
-							if (RuntimeServices.EqualityOperator(suiteVariable1, (System.Object) (6)))
+							if (RuntimeServices.EqualityOperator(suiteVariable1, 6))
 							{
 								this.guiTexture.texture = this.someTexture6;
 							}
 							else
 							{
-								if (RuntimeServices.EqualityOperator(suiteVariable1, (System.Object) (7)))
+								if (RuntimeServices.EqualityOperator(suiteVariable1, 7))
 								{
 									this.guiTexture.texture = this.someTexture7;
 								}
 								else
 								{
-									if (RuntimeServices.EqualityOperator(suiteVariable1, (System.Object) (8)))
+									if (RuntimeServices.EqualityOperator(suiteVariable1, 8))
 									{
 										this.guiTexture.texture = this.someTexture8;
 									}
 									else
 									{
-										if (RuntimeServices.EqualityOperator(suiteVariable1, (System.Object) (9)))
+										if (RuntimeServices.EqualityOperator(suiteVariable1, 9))
 										{
 											this.guiTexture.texture = this.someTexture9;
 										}
 										else
 										{
-											if (RuntimeServices.EqualityOperator(suiteVariable1, (System.Object) (10)))
+											if (RuntimeServices.EqualityOperator(suiteVariable1, 10))
 											{
 												this.guiTexture.texture = this.someTexture10;
 											}
 											else
 											{
-												if (RuntimeServices.EqualityOperator(suiteVariable1, (System.Object) (11)))
+												if (RuntimeServices.EqualityOperator(suiteVariable1, 11))
 												{
 													this.guiTexture.texture = this.someTexture11;
 												}

@@ -19,11 +19,11 @@ public class PuntosCinco : MonoBehaviour
 		// Font size follows screen width. At 1024 px wide, tamano is 256 and the size is 256 /
 		// 3.43, truncated to 74.
 		this.tamano = Screen.width / 4;
-		((GUIText) this.guiText).fontSize = ((System.Int32) ((System.Int32) ((this.tamano / 3.43f))));
-		((Transform) this.transform).position = new Vector3(((float) ((System.Single) ((((Transform) this.transform).position.x * 1.01f)))), ((float) ((System.Single) ((((Transform) this.transform).position.y * 1.03f)))), ((float) ((System.Single) (((Transform) this.transform).position.z))));
-		if (((Transform) this.transform).position.y > 0.9f)
+		this.guiText.fontSize = (int)(this.tamano / 3.43f);
+		this.transform.position = new Vector3(this.transform.position.x * 1.01f, this.transform.position.y * 1.03f, this.transform.position.z);
+		if (this.transform.position.y > 0.9f)
 		{
-			UnityEngine.Object.Destroy(((GameObject) ((Component) this).gameObject));
+			UnityEngine.Object.Destroy(this.gameObject);
 		}
 	}
 	

@@ -16,11 +16,11 @@ public class PuntosDiez : MonoBehaviour
 	{
 		// Uses the same width-based sizing as PuntosCinco: 1024 px wide gives font size 74.
 		this.tamano = Screen.width / 4;
-		((GUIText) this.guiText).fontSize = ((System.Int32) ((System.Int32) ((this.tamano / 3.43f))));
-		((Transform) this.transform).position = new Vector3(((Transform) this.transform).position.x, ((float) ((System.Single) ((((Transform) this.transform).position.y * 1.03f)))), ((Transform) this.transform).position.z);
-		if (((Transform) this.transform).position.y > 2)
+		this.guiText.fontSize = (int)(this.tamano / 3.43f);
+		this.transform.position = new Vector3(this.transform.position.x, this.transform.position.y * 1.03f, this.transform.position.z);
+		if (this.transform.position.y > 2)
 		{
-			UnityEngine.Object.Destroy(((GameObject) ((Component) this).gameObject));
+			UnityEngine.Object.Destroy(this.gameObject);
 		}
 	}
 	

@@ -18,7 +18,7 @@ public class aceleracion : UnityEngine.MonoBehaviour {
 		{
 			vector.Normalize();
 		}
-		((UnityEngine.Behaviour)entradaSonido.transform.audio).enabled = true;
+		entradaSonido.transform.audio.enabled = true;
 		vector *= UnityEngine.Time.deltaTime;
 		base.transform.Translate(vector * speed);
 	}

@@ -30,7 +30,7 @@ public class activarSonido : MonoBehaviour
 	/// </summary>
 	public virtual void OnTriggerEnter(Collider objetivo)
 	{
-		((AudioSource) this.audio).Play();
+		this.audio.Play();
 		CancelInvoke("eltiempo");
 		InvokeRepeating("eltiempo", 1f, 1f);
 	}
@@ -42,7 +42,7 @@ public class activarSonido : MonoBehaviour
 		if ((this.tiempo -= 1) <= 0)
 		{
 			CancelInvoke();
-			((AudioSource) this.audio).Stop();
+			this.audio.Stop();
 		}
 	}
 	

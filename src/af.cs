@@ -20,7 +20,7 @@ public class af : MonoBehaviour
 	public virtual void OnTriggerEnter(Collider other)
 	{
 		// Only an object tagged "pulpo" entering the trigger activates the clones.
-		if (((Component) other).gameObject.tag == "pulpo")
+		if (other.gameObject.tag == "pulpo")
 		{
 			this.activarClones();
 		}
@@ -31,7 +31,7 @@ public class af : MonoBehaviour
 	/// </summary>
 	public virtual void activarClones()
 	{
-		((puntoRef) ((puntoRef) ((Component) ((Transform) this.OnOff).transform).GetComponent(typeof(puntoRef)))).esVerdadero();
+		((puntoRef) this.OnOff.transform.GetComponent(typeof(puntoRef))).esVerdadero();
 	}
 	
 	public virtual void Main()

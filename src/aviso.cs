@@ -62,11 +62,11 @@ public class aviso : UnityEngine.MonoBehaviour {
 		QueNivelEs = UnityEngine.Application.loadedLevelName;
 		// Integer division: at 1920x1080 altoPantalla = 540, anchoPantalla ≈ 1010.5, anchoGui ≈
 		// 505.3, altoGui = 270, fontTmano = 56.
-		altoPantalla = (int)UnityEngine.Screen.height / 2;
-		anchoPantalla = (int)UnityEngine.Screen.width / 1.9f;
+		altoPantalla = UnityEngine.Screen.height / 2;
+		anchoPantalla = UnityEngine.Screen.width / 1.9f;
 		anchoGui = anchoPantalla / 2;
 		altoGui = altoPantalla / 2;
-		separacion_Y = (int)UnityEngine.Screen.height / 20;
+		separacion_Y = UnityEngine.Screen.height / 20;
 		fontTmano = (int)(anchoGui / 9f);
 		position = anchoGui / 2f;
 	}

@@ -19,11 +19,11 @@ public class camera_hide : MonoBehaviour
 	// Update is called once per frame
 	public virtual void Update()
 	{
-		RaycastHit hit = default(RaycastHit);
+		RaycastHit hit;
 		// Casts a ray 10 units straight down from this object's position every frame.
-		if (Physics.Raycast(((Transform) this.transform).position, - Vector3.up, out hit, 10f))
+		if (Physics.Raycast(this.transform.position, - Vector3.up, out hit, 10f))
 		{
-			float distancia = ((float) ((System.Single) (((RaycastHit) hit).distance)));
+			float distancia = hit.distance;
 		}
 	}
 	

@@ -23,7 +23,7 @@ public class colchasAnim : MonoBehaviour
 		// Clearing activo freezes the object in place.
 		if (this.activo)
 		{
-			((Transform) this.transform).position = new Vector3(((Transform) this.transform).position.x, ((float) ((System.Single) (Mathf.PingPong((Time.time * 2), ((float) (9)))))), ((Transform) this.transform).position.z);
+			this.transform.position = new Vector3(this.transform.position.x, Mathf.PingPong(Time.time * 2, 9), this.transform.position.z);
 		}
 	}
 	

@@ -18,7 +18,7 @@ public class contarMoneda : MonoBehaviour
 	{
 		// Uses the same width-based font sizing as the score popups: 1024 px wide gives size 74.
 		this.tamano = Screen.width / 4;
-		((GUIText) this.guiText).fontSize = ((System.Int32) ((System.Int32) ((this.tamano / 3.43f))));
+		this.guiText.fontSize = (int)(this.tamano / 3.43f);
 	}
 
 	/// <summary>
@@ -26,8 +26,8 @@ public class contarMoneda : MonoBehaviour
 	/// </summary>
 	public virtual void damelospuntos(System.Object mismonedas)
 	{
-		this.eltext = ((System.String) mismonedas.ToString());
-		((GUIText) this.guiText).text = ((System.String) this.eltext);
+		this.eltext = mismonedas.ToString();
+		this.guiText.text = this.eltext;
 	}
 	
 	public virtual void Main()

@@ -57,14 +57,14 @@ public class creditos : UnityEngine.MonoBehaviour
 	}
 	
 	public virtual  void  Main() {
-		this.altoPantalla = (float)(UnityEngine.Screen.height / 2);
+		this.altoPantalla = UnityEngine.Screen.height / 2;
 		// Float division: 1920 / 1.9 gives 1010.53, so anchoGui is 505.26 and fontTmano is
 		// (int)45.93 = 45.
-		this.anchoPantalla = (float)(UnityEngine.Screen.width / 1.9f);
+		this.anchoPantalla = UnityEngine.Screen.width / 1.9f;
 		this.anchoGui = this.anchoPantalla / 2;
 		this.altoGui = this.altoPantalla / 2;
-		this.separacion_Y = (float)(UnityEngine.Screen.height / 20);
-		this.fontTmano = ((int)(this.anchoGui / 11));
+		this.separacion_Y = UnityEngine.Screen.height / 20;
+		this.fontTmano = (int)(this.anchoGui / 11);
 		this.position = this.anchoGui / 2;
 	}
 }

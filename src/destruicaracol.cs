@@ -18,7 +18,7 @@ public class destruicaracol : MonoBehaviour
 	/// </summary>
 	public virtual void OnTriggerEnter(Collider other)
 	{
-		UnityEngine.Object.Destroy(((GameObject) ((Component) this).gameObject));
+		UnityEngine.Object.Destroy(this.gameObject);
 	}
 	
 	public virtual void Main()

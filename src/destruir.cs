@@ -34,21 +34,21 @@ public class destruir : MonoBehaviour
 	{
 		if (this.QueNivelEs == "introConcha" || this.QueNivelEs == "concha_1")
 		{
-			if (((Component) other).gameObject.tag == "enemigo")
+			if (other.gameObject.tag == "enemigo")
 			{
 			}
 			else
 			{
-				UnityEngine.Object.Destroy(((GameObject) ((Component) this).gameObject), this.tiempoDestruccion);
+				UnityEngine.Object.Destroy(this.gameObject, this.tiempoDestruccion);
 			}
 		}
-		if (((Component) other).gameObject.tag == "pulpo" || ((Component) other).gameObject.tag == "barriles")
+		if (other.gameObject.tag == "pulpo" || other.gameObject.tag == "barriles")
 		{
-			UnityEngine.Object.Destroy(((GameObject) ((Component) this).gameObject), this.tiempoDestruccion);
+			UnityEngine.Object.Destroy(this.gameObject, this.tiempoDestruccion);
 		}
 		if (this.QueNivelEs == "introScene2-2")
 		{
-			UnityEngine.Object.Destroy(((GameObject) ((Component) this).gameObject), this.tiempoDestruccion);
+			UnityEngine.Object.Destroy(this.gameObject, this.tiempoDestruccion);
 		}
 	}
 	
@@ -57,7 +57,7 @@ public class destruir : MonoBehaviour
 	/// </summary>
 	public virtual void abrirPuerta()
 	{
-		((Transform) this.transform).position = new Vector3(663.6f, ((Transform) this.transform).position.y, ((Transform) this.transform).position.z);
+		this.transform.position = new Vector3(663.6f, this.transform.position.y, this.transform.position.z);
 	}
 	
 	public virtual void Main()

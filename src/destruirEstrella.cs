@@ -28,24 +28,24 @@ public class destruirEstrella : MonoBehaviour
 		if (this.QueNivelEs == "introConcha" || this.QueNivelEs == "concha_1")
 		{
 			print("es la escena");
-			if (((Component) other).gameObject.tag == "enemigo" || ((Component) other).gameObject.tag == "objetosNormales")
+			if (other.gameObject.tag == "enemigo" || other.gameObject.tag == "objetosNormales")
 			{
 				Debug.Log("no hay actividad");
 			}
 			else
 			{
-				UnityEngine.Object.Destroy(((GameObject) ((Component) this).gameObject), 0.2f);
+				UnityEngine.Object.Destroy(this.gameObject, 0.2f);
 			}
 		}
 		else
 		{
-			if (((Component) other).gameObject.tag == "enemigo" || ((Component) other).gameObject.tag == "objetosNormales")
+			if (other.gameObject.tag == "enemigo" || other.gameObject.tag == "objetosNormales")
 			{
 				Debug.Log("no hay actividad");
 			}
 			else
 			{
-				UnityEngine.Object.Destroy(((GameObject) ((Component) this).gameObject), 0.2f);
+				UnityEngine.Object.Destroy(this.gameObject, 0.2f);
 			}
 		}
 	}
@@ -55,7 +55,7 @@ public class destruirEstrella : MonoBehaviour
 	/// </summary>
 	public virtual void abrirPuerta()
 	{
-		((Transform) this.transform).position = new Vector3(663.6f, ((Transform) this.transform).position.y, ((Transform) this.transform).position.z);
+		this.transform.position = new Vector3(663.6f, this.transform.position.y, this.transform.position.z);
 	}
 	
 	public virtual void Main()

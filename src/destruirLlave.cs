@@ -10,9 +10,9 @@ public class destruirLlave : MonoBehaviour
 	/// </summary>
 	public virtual void OnTriggerEnter(Collider other)
 	{
-		if (((Component) other).gameObject.tag == "pulpo")
+		if (other.gameObject.tag == "pulpo")
 		{
-			UnityEngine.Object.Destroy(((GameObject) ((Component) this).gameObject), 0.5f);
+			UnityEngine.Object.Destroy(this.gameObject, 0.5f);
 		}
 	}
 	

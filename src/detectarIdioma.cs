@@ -11,9 +11,9 @@ public class detectarIdioma : MonoBehaviour
 		// Stops the device screen from sleeping.
 		Screen.sleepTimeout = SleepTimeout.NeverSleep;
 		// The enum name, such as "Spanish" or "French", is what elpais compares against.
-		System.String idioma = ((System.Enum) ((SystemLanguage) Application.systemLanguage)).ToString();
-		print(((System.String) idioma));
-		this.elpais(((System.String) idioma));
+		System.String idioma = Application.systemLanguage.ToString();
+		print(idioma);
+		this.elpais(idioma);
 	}
 	
 	// Update is called once per frame
@@ -23,11 +23,11 @@ public class detectarIdioma : MonoBehaviour
 	
 	public virtual void elpais(System.Object pais)
 	{
-		if (RuntimeServices.EqualityOperator(((System.Object) pais), "Spanish"))
+		if (RuntimeServices.EqualityOperator(pais, "Spanish"))
 		{
 			return;
 		}
-		if (RuntimeServices.EqualityOperator(((System.Object) pais), "French"))
+		if (RuntimeServices.EqualityOperator(pais, "French"))
 		{
 		}
 	}

@@ -156,13 +156,13 @@ public class eleccionMenu : UnityEngine.MonoBehaviour
 			UnityEngine.GUI.skin = this.cssMapa;
 			// With a 1280-wide screen, tamano = 1280 / 7 = 182 (integer division), and 182 / 3.43
 			// = 53.06, truncated to 53.
-			UnityEngine.GUI.skin.label.fontSize = UnityEngine.GUI.skin.box.fontSize = UnityEngine.GUI.skin.button.fontSize = ((int)(this.tamano / 3.43f));
+			UnityEngine.GUI.skin.label.fontSize = UnityEngine.GUI.skin.box.fontSize = UnityEngine.GUI.skin.button.fontSize = (int)(this.tamano / 3.43f);
 			UnityEngine.GUI.skin.button.active.background = (UnityEngine.Texture2D)this.imageLeft;
 		}
 		if (QueNivelEs == "Menu") {
 			UnityEngine.GUI.skin = this.css;
-			UnityEngine.GUI.skin.label.fontSize = UnityEngine.GUI.skin.box.fontSize = UnityEngine.GUI.skin.button.fontSize = ((int)(this.tamano / 3.43f));
-			if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)(this.anchoPantalla + this.anchoPantalla / 2), (float)10, this.anchoGui / 2, this.altoGui), "")) {
+			UnityEngine.GUI.skin.label.fontSize = UnityEngine.GUI.skin.box.fontSize = UnityEngine.GUI.skin.button.fontSize = (int)(this.tamano / 3.43f);
+			if (UnityEngine.GUI.Button(new UnityEngine.Rect(this.anchoPantalla + this.anchoPantalla / 2, 10, this.anchoGui / 2, this.altoGui), "")) {
 				UnityEngine.Application.LoadLevel("aviso");
 			}
 			if (UnityEngine.GUI.Button(new UnityEngine.Rect(this.anchoPantalla - this.position, this.altoPantalla - this.altoGui / 3, this.anchoGui, this.altoGui), "Participar en concurso")) {
@@ -174,7 +174,7 @@ public class eleccionMenu : UnityEngine.MonoBehaviour
 		}
 		if (QueNivelEs == "aviso") {
 			UnityEngine.GUI.skin = this.css;
-			UnityEngine.GUI.skin.label.fontSize = UnityEngine.GUI.skin.box.fontSize = UnityEngine.GUI.skin.textField.fontSize = ((int)(this.tamano / 3.43f));
+			UnityEngine.GUI.skin.label.fontSize = UnityEngine.GUI.skin.box.fontSize = UnityEngine.GUI.skin.textField.fontSize = (int)(this.tamano / 3.43f);
 			// Every PlayerPrefs key is wiped before entering the code screen.
 			if (UnityEngine.GUI.Button(new UnityEngine.Rect(this.anchoPantalla - this.position / 1.5f, this.altoPantalla + this.altoGui * 2, this.anchoGui / 4, this.altoGui), "")) {
 				this.resetear();
@@ -195,10 +195,10 @@ public class eleccionMenu : UnityEngine.MonoBehaviour
 			// The profile boxes and the contest button appear only while "usuarioNick" is
 			// non-empty.
 			if (!String.IsNullOrEmpty(UnityEngine.PlayerPrefs.GetString("usuarioNick"))) {
-				UnityEngine.GUI.Box(new UnityEngine.Rect((float)-40, this.altoPantalla + this.altoPantalla / 6, this.anchoGui * 4, this.altoGui * 4), this.imagen);
-				UnityEngine.GUI.Box(new UnityEngine.Rect((float)(UnityEngine.Screen.width / 25), this.altoPantalla + this.altoPantalla / 2.5f, this.anchoGui / 3, this.altoGui), " <i>Bienvenido!</i>");
-				UnityEngine.GUI.Box(new UnityEngine.Rect((float)(UnityEngine.Screen.width / 22), this.altoPantalla + this.altoPantalla / 1.95f, this.anchoGui / 3, this.altoGui), "<b><color=#800000ff>" + UnityEngine.PlayerPrefs.GetString("nombre") + "</color></b>");
-				UnityEngine.GUI.Box(new UnityEngine.Rect((float)(UnityEngine.Screen.width / 22), this.altoPantalla + this.altoPantalla / 1.6f, this.anchoGui / 3, this.altoGui), "Nick:<b>" + UnityEngine.PlayerPrefs.GetString("usuarioNick") + "</b>");
+				UnityEngine.GUI.Box(new UnityEngine.Rect(-40, this.altoPantalla + this.altoPantalla / 6, this.anchoGui * 4, this.altoGui * 4), this.imagen);
+				UnityEngine.GUI.Box(new UnityEngine.Rect(UnityEngine.Screen.width / 25, this.altoPantalla + this.altoPantalla / 2.5f, this.anchoGui / 3, this.altoGui), " <i>Bienvenido!</i>");
+				UnityEngine.GUI.Box(new UnityEngine.Rect(UnityEngine.Screen.width / 22, this.altoPantalla + this.altoPantalla / 1.95f, this.anchoGui / 3, this.altoGui), "<b><color=#800000ff>" + UnityEngine.PlayerPrefs.GetString("nombre") + "</color></b>");
+				UnityEngine.GUI.Box(new UnityEngine.Rect(UnityEngine.Screen.width / 22, this.altoPantalla + this.altoPantalla / 1.6f, this.anchoGui / 3, this.altoGui), "Nick:<b>" + UnityEngine.PlayerPrefs.GetString("usuarioNick") + "</b>");
 				if (UnityEngine.GUI.Button(new UnityEngine.Rect(this.anchoPantalla / 10, this.altoPantalla - this.altoGui / 10, this.anchoGui / 1.5f, this.altoGui), "")) {
 					StartCoroutine(this.cargando("bdConcurso"));
 				}
@@ -217,13 +217,13 @@ public class eleccionMenu : UnityEngine.MonoBehaviour
 			UnityEngine.GUI.skin = this.cssConcurso;
 			UnityEngine.GUI.skin.label.fontSize = UnityEngine.GUI.skin.box.fontSize = UnityEngine.GUI.skin.textField.fontSize = this.tamano / 8;
 			UnityEngine.GUI.skin.box.active.background = (UnityEngine.Texture2D)this.imagen;
-			UnityEngine.GUI.Box(new UnityEngine.Rect((float)-40, 0, (float)(UnityEngine.Screen.width), (float)(UnityEngine.Screen.height)), this.imagen);
+			UnityEngine.GUI.Box(new UnityEngine.Rect(-40, 0, UnityEngine.Screen.width, UnityEngine.Screen.height), this.imagen);
 			// The content is 8 screen heights tall against a text area of 6, which leaves room to
 			// scroll past the end of the text.
-			this.barraDeScroll = UnityEngine.GUI.BeginScrollView(new UnityEngine.Rect(this.anchoPantalla / 2.4f, this.altoPantalla / 20, this.anchoPantalla * 1.1f, UnityEngine.Screen.height * 1.2f), this.barraDeScroll, new UnityEngine.Rect(this.anchoPantalla / 50, 0, this.anchoPantalla * 1.1f, (float)(UnityEngine.Screen.height * 8)));
+			this.barraDeScroll = UnityEngine.GUI.BeginScrollView(new UnityEngine.Rect(this.anchoPantalla / 2.4f, this.altoPantalla / 20, this.anchoPantalla * 1.1f, UnityEngine.Screen.height * 1.2f), this.barraDeScroll, new UnityEngine.Rect(this.anchoPantalla / 50, 0, this.anchoPantalla * 1.1f, UnityEngine.Screen.height * 8));
 			// The text is read back from "baseDelConcurso" on every call, so edits in the area
 			// last only one frame.
-			TextoUtf8 = UnityEngine.GUI.TextArea(new UnityEngine.Rect(this.anchoPantalla / 80, this.altoPantalla / 20, this.anchoPantalla * 1.05f, (float)(UnityEngine.Screen.height * 6)), UnityEngine.PlayerPrefs.GetString("baseDelConcurso"));
+			TextoUtf8 = UnityEngine.GUI.TextArea(new UnityEngine.Rect(this.anchoPantalla / 80, this.altoPantalla / 20, this.anchoPantalla * 1.05f, UnityEngine.Screen.height * 6), UnityEngine.PlayerPrefs.GetString("baseDelConcurso"));
 			UnityEngine.GUI.EndScrollView();
 			UnityEngine.GUI.Box(new UnityEngine.Rect(this.anchoPantalla + this.position * 1.1f, this.altoPantalla + this.altoGui * 2.3f, this.anchoGui / 2, this.altoGui * 1.3f), this.flecha);
 			if (UnityEngine.GUI.Button(new UnityEngine.Rect(this.anchoPantalla + this.position * 1.1f, this.altoPantalla + this.altoGui * 2.5f, this.anchoGui / 3, this.altoGui), "")) {
@@ -268,7 +268,7 @@ public class eleccionMenu : UnityEngine.MonoBehaviour
 		altoGui = UnityEngine.Screen.height / 8;
 		separacion_Y = UnityEngine.Screen.height / 20;
 		// With anchoGui = 640, 640 / 20 = 32.
-		this.fontSize = ((int)(this.anchoGui / 20));
+		this.fontSize = (int)(this.anchoGui / 20);
 		position = this.anchoGui / 2;
 		this.tamano = UnityEngine.Screen.width / 7;
 		HayError = true;

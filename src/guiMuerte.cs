@@ -31,7 +31,7 @@ public class guiMuerte : MonoBehaviour
 	{
 		// Sets the shared skin's label, box and button font sizes together.
 		UnityEngine.GUI.skin.label.fontSize = UnityEngine.GUI.skin.box.fontSize = UnityEngine.GUI.skin.button.fontSize = this.fontSize;
-		UnityEngine.GUI.Label(new Rect(((float) (this.anchoPantalla - this.position / 3)), this.altoPantalla, this.anchoGui / 2, this.altoGui), "Oh no!!!");
+		UnityEngine.GUI.Label(new Rect(this.anchoPantalla - this.position / 3, this.altoPantalla, this.anchoGui / 2, this.altoGui), "Oh no!!!");
 	}
 	
 	public virtual void Main()
@@ -43,7 +43,7 @@ public class guiMuerte : MonoBehaviour
 		this.anchoGui = Screen.width / 2;
 		this.altoGui = Screen.height / 8;
 		this.separacion_Y = Screen.height / 20;
-		this.fontSize = ((System.Int32) ((System.Int32) ((this.altoGui / 2))));
+		this.fontSize = (int)(this.altoGui / 2);
 		this.position = this.anchoGui / 2;
 	}
 }

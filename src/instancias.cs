@@ -19,11 +19,11 @@ public class instancias : MonoBehaviour
 	
 	public virtual void Main()
 	{
-		this.miposition = ((Transform) this.transform).position;
+		this.miposition = this.transform.position;
 		// Places eighteen copies along z at -180, -170, ... -10, keeping this object's x and y.
 		for(int i = - 18; i < 0; i++)
 		{
-			UnityEngine.Object.Instantiate(((Transform) this.prefab), new Vector3(this.miposition.x, this.miposition.y, ((System.Int32) (i * 10))), Quaternion.identity);
+			UnityEngine.Object.Instantiate(this.prefab, new Vector3(this.miposition.x, this.miposition.y, i * 10), Quaternion.identity);
 		}
 	}
 }

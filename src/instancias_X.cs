@@ -21,12 +21,12 @@ public class instancias_X : MonoBehaviour
 	
 	public virtual void Main()
 	{
-		this.miposition = ((Transform) this.transform).position;
+		this.miposition = this.transform.position;
 		// Places cantidad copies 5 units apart along x, starting at this object. A cantidad of
 		// zero or less places none.
 		for(int i = 0; i < this.cantidad; i++)
 		{
-			UnityEngine.Object.Instantiate(((Transform) this.prefab), new Vector3(((System.Single) ((this.miposition.x + i * 5))), this.miposition.y, this.miposition.z), Quaternion.identity);
+			UnityEngine.Object.Instantiate(this.prefab, new Vector3(this.miposition.x + i * 5, this.miposition.y, this.miposition.z), Quaternion.identity);
 		}
 	}
 }

@@ -37,7 +37,7 @@ public class playMusicaTiempo : MonoBehaviour
     {
         audio.Play();
         print("ha sonado?");
-        yield return new WaitForSeconds((float)2);
+        yield return new WaitForSeconds(2);
         otraFunction();
     }
 

@@ -76,7 +76,7 @@ public class tiempoPuntos : UnityEngine.MonoBehaviour
 			tiempo -= 1;
 			eltexto = tiempo.ToString();
 			guiText.text = eltexto;
-			yield return new UnityEngine.WaitForSeconds((float)0.15);
+			yield return new UnityEngine.WaitForSeconds(0.15f);
 			if (!(tiempo >= 0)) {
 				CancelInvoke();
 			}
@@ -102,6 +102,6 @@ public class tiempoPuntos : UnityEngine.MonoBehaviour
 	
 	public virtual  void  Main() {
 		this.tamano = UnityEngine.Screen.width / 4;
-		this.guiText.fontSize = ((int)(this.tamano / 3.43f));
+		this.guiText.fontSize = (int)(this.tamano / 3.43f);
 	}
 }

@@ -216,15 +216,15 @@ public class usuarioDatos : UnityEngine.MonoBehaviour {
 	public virtual void Main()
 	{
 		nivel = UnityEngine.Application.loadedLevelName;
-		tamano = (int)UnityEngine.Screen.width / 4;
+		tamano = UnityEngine.Screen.width / 4;
 		HayError = true;
-		altoPantalla = (int)UnityEngine.Screen.height / 2;
+		altoPantalla = UnityEngine.Screen.height / 2;
 		// Integer division: at 1920x1080 anchoPantalla = 960, anchoGui ≈ 914.3, position ≈ 481.2
 		// (fields start at x ≈ 478.8), altoGui = 135, separacion_Y = 54.
-		anchoPantalla = (int)UnityEngine.Screen.width / 2;
-		anchoGui = (int)UnityEngine.Screen.width / 2.1f;
-		altoGui = (int)UnityEngine.Screen.height / 8;
-		separacion_Y = (int)UnityEngine.Screen.height / 20;
+		anchoPantalla = UnityEngine.Screen.width / 2;
+		anchoGui = UnityEngine.Screen.width / 2.1f;
+		altoGui = UnityEngine.Screen.height / 8;
+		separacion_Y = UnityEngine.Screen.height / 20;
 		fontSize = (int)anchoGui / 20;
 		position = anchoGui / 1.9f;
 		// The stored code is sent with the form and written back only if that key is still empty.

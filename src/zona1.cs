@@ -29,23 +29,23 @@ public class zona1 : UnityEngine.MonoBehaviour {
 			// without checks, so both must be set and carry moverPuerta.
 			if (soloElementos)
 			{
-				if ((bool)obj)
+				if (obj)
 				{
 					((moverElementos)obj.transform.GetComponent(typeof(moverElementos))).ControlRemoto();
 				}
-				if ((bool)obj2)
+				if (obj2)
 				{
 					((moverElementos)obj2.transform.GetComponent(typeof(moverElementos))).ControlRemoto();
 				}
-				if ((bool)obj3)
+				if (obj3)
 				{
 					((moverElementos)obj3.transform.GetComponent(typeof(moverElementos))).ControlRemoto();
 				}
-				if ((bool)obj4)
+				if (obj4)
 				{
 					((moverElementos)obj4.transform.GetComponent(typeof(moverElementos))).ControlRemoto();
 				}
-				if ((bool)obj5)
+				if (obj5)
 				{
 					((moverElementos)obj5.transform.GetComponent(typeof(moverElementos))).ControlRemoto();
 				}
@@ -59,7 +59,7 @@ public class zona1 : UnityEngine.MonoBehaviour {
 			// for obj.
 			if (soloElementos && devolverElObjetoOri)
 			{
-				if ((bool)obj)
+				if (obj)
 				{
 					((moverElementos)obj.transform.GetComponent(typeof(moverElementos))).MoverB_elementos();
 					if (devolverRotObjetoOri)
@@ -67,19 +67,19 @@ public class zona1 : UnityEngine.MonoBehaviour {
 						((moverElementos)obj.transform.GetComponent(typeof(moverElementos))).RotarB_elementos();
 					}
 				}
-				if ((bool)obj2)
+				if (obj2)
 				{
 					((moverElementos)obj2.transform.GetComponent(typeof(moverElementos))).MoverB_elementos();
 				}
-				if ((bool)obj3)
+				if (obj3)
 				{
 					((moverElementos)obj3.transform.GetComponent(typeof(moverElementos))).MoverB_elementos();
 				}
-				if ((bool)obj4)
+				if (obj4)
 				{
 					((moverElementos)obj4.transform.GetComponent(typeof(moverElementos))).MoverB_elementos();
 				}
-				if ((bool)obj5)
+				if (obj5)
 				{
 					((moverElementos)obj5.transform.GetComponent(typeof(moverElementos))).MoverB_elementos();
 				}

@@ -68,6 +68,6 @@ public class zonaClone : UnityEngine.MonoBehaviour {
 
 	public virtual void Main()
 	{
-		array = ((System.Array)obj).Length;
+		array = obj.Length;
 	}
 }
