@@ -39,68 +39,67 @@ public class GuiTexture : MonoBehaviour
 	/// </summary>
 	public virtual void vidasJugadores(System.Object vidas)
 	{
-		System.Object suiteVariable1 = vidas;
-		if (RuntimeServices.EqualityOperator(suiteVariable1, 1))
+		if (RuntimeServices.EqualityOperator(vidas, 1))
 		{
 			this.guiTexture.texture = this.someTexture1;
 		}
 		else
 		{
-			if (RuntimeServices.EqualityOperator(suiteVariable1, 2))
+			if (RuntimeServices.EqualityOperator(vidas, 2))
 			{
 				this.guiTexture.texture = this.someTexture2;
 			}
 			else
 			{
-				if (RuntimeServices.EqualityOperator(suiteVariable1, 3))
+				if (RuntimeServices.EqualityOperator(vidas, 3))
 				{
 					this.guiTexture.texture = this.someTexture3;
 				}
 				else
 				{
-					if (RuntimeServices.EqualityOperator(suiteVariable1, 4))
+					if (RuntimeServices.EqualityOperator(vidas, 4))
 					{
 						this.guiTexture.texture = this.someTexture4;
 					}
 					else
 					{
-						if (RuntimeServices.EqualityOperator(suiteVariable1, 5))
+						if (RuntimeServices.EqualityOperator(vidas, 5))
 						{
 							this.guiTexture.texture = this.someTexture5;
 						}
 						else
 						{
-							if (RuntimeServices.EqualityOperator(suiteVariable1, 6))
+							if (RuntimeServices.EqualityOperator(vidas, 6))
 							{
 								this.guiTexture.texture = this.someTexture6;
 							}
 							else
 							{
-								if (RuntimeServices.EqualityOperator(suiteVariable1, 7))
+								if (RuntimeServices.EqualityOperator(vidas, 7))
 								{
 									this.guiTexture.texture = this.someTexture7;
 								}
 								else
 								{
-									if (RuntimeServices.EqualityOperator(suiteVariable1, 8))
+									if (RuntimeServices.EqualityOperator(vidas, 8))
 									{
 										this.guiTexture.texture = this.someTexture8;
 									}
 									else
 									{
-										if (RuntimeServices.EqualityOperator(suiteVariable1, 9))
+										if (RuntimeServices.EqualityOperator(vidas, 9))
 										{
 											this.guiTexture.texture = this.someTexture9;
 										}
 										else
 										{
-											if (RuntimeServices.EqualityOperator(suiteVariable1, 10))
+											if (RuntimeServices.EqualityOperator(vidas, 10))
 											{
 												this.guiTexture.texture = this.someTexture10;
 											}
 											else
 											{
-												if (RuntimeServices.EqualityOperator(suiteVariable1, 11))
+												if (RuntimeServices.EqualityOperator(vidas, 11))
 												{
 													this.guiTexture.texture = this.someTexture11;
 												}

@@ -38,10 +38,6 @@ public class InstanciarObjeto : MonoBehaviour
             // objects each step is 2π/5, or 72 degrees.
             angle = i * Mathf.PI * 2 / numberOfObjects;
             
-            int posPisador;
-            
-            posPisador = (int)(i * 30);
-            
             Vector3 pos;
             
             pos = new Vector3(Mathf.Cos(angle), 0, Mathf.Sin(angle)) * radius + positionClone.transform.position;

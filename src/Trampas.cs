@@ -81,10 +81,6 @@ public class Trampas : MonoBehaviour
     /// </summary>
     public virtual void OnTriggerEnter(Collider other)
     {
-        bool Plataforma2;
-        
-        Plataforma2 = true;
-        
         if(other.gameObject.tag == "detector1")
         {
             verdadero = true;
@@ -95,7 +91,7 @@ public class Trampas : MonoBehaviour
             // A trap marked plataforma ends the run at once by loading the muerte scene. Otherwise
             // it calls QuitaVida on the puntos component of QuitarVida, which must then be
             // assigned.
-            if(plataforma == Plataforma2)
+            if(plataforma)
             {
                 Application.LoadLevel("muerte");
             }

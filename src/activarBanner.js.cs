@@ -14,7 +14,7 @@ public activarBanner (){
 public virtual void  Start (){
 	
 // hg holds the stored bannerActivo value read in Main; zero hides this object at start.
-if(hg==0 &&true){
+if(hg==0){
 	transform.active=false;
 
 	

@@ -48,9 +48,7 @@ public class ad : MonoBehaviour
 
     public void Update()
     {
-      bool esverdad98 = true;
-
-      if(verdadero98 == esverdad98)
+      if(verdadero98)
       {
       }
     }

@@ -42,18 +42,13 @@ public class aviso : UnityEngine.MonoBehaviour {
 		UnityEngine.GUI.skin.label.richText = true;
 		UnityEngine.GUI.skin.box.fontSize = fontTmano;
 		UnityEngine.GUI.skin.box = boxs;
-		// This test always holds, so the hint label and box are drawn every frame.
-		if (typeof(aviso) != null)
-		{
-			float num = 0.2f;
-			UnityEngine.Color backgroundColor = UnityEngine.GUI.backgroundColor;
-			// Alpha 0.2 stays on GUI.backgroundColor, so the box and later controls this frame are
-			// drawn translucent.
-			float num2 = (backgroundColor.a = num);
-			UnityEngine.GUI.backgroundColor = backgroundColor;
-			UnityEngine.GUI.Label(new UnityEngine.Rect(anchoGui, altoGui * 3f, anchoPantalla, altoPantalla), "Presiona el dedo sobre la pantalla para avanzar.");
-			UnityEngine.GUI.Box(new UnityEngine.Rect(anchoGui * 2.7f, altoGui, anchoPantalla / 2f, altoPantalla / 2f), string.Empty);
-		}
+		UnityEngine.Color backgroundColor = UnityEngine.GUI.backgroundColor;
+		// Alpha 0.2 stays on GUI.backgroundColor, so the box and later controls this frame are
+		// drawn translucent.
+		backgroundColor.a = 0.2f;
+		UnityEngine.GUI.backgroundColor = backgroundColor;
+		UnityEngine.GUI.Label(new UnityEngine.Rect(anchoGui, altoGui * 3f, anchoPantalla, altoPantalla), "Presiona el dedo sobre la pantalla para avanzar.");
+		UnityEngine.GUI.Box(new UnityEngine.Rect(anchoGui * 2.7f, altoGui, anchoPantalla / 2f, altoPantalla / 2f), string.Empty);
 	}
 
 	public virtual void Main()

@@ -406,8 +406,7 @@ if (www.error != null)
                            
                            		print("no existia el string CUrlbanner del centro y ahora esta creado");
                            
-                            int pancartaInt = 0;
-                            pancartaInt = int.Parse(pancarta);
+                            int pancartaInt = int.Parse(pancarta);
                             PlayerPrefs.SetInt("bannerActivo",pancartaInt);
                             Debug.Log("se ha guardado la comprobacion de pancartas");
                             
@@ -447,17 +446,14 @@ if (www.error != null)
    }
 	
 	public void cargarEscena(){
-		int a = 1;
-		if (a ==1) {
 	
-						formNick = "";
-						formPassword = "";
+		formNick = "";
+		formPassword = "";
 	
 						
-						 Application.LoadLevel("politicas");
+		Application.LoadLevel("politicas");
 						
 						
-					}
 		
 	}
 	

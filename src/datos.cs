@@ -69,7 +69,7 @@ public class datos : MonoBehaviour {
 		WWW w = new WWW(URL, form);
        	yield return w;
 
-       	if (!(w.error != null)) 
+       	if (w.error == null) 
     	
     	{
     	
@@ -85,16 +85,13 @@ public class datos : MonoBehaviour {
 	}
 	
 	public void cargarEscena(){
-		int a = 1;
-		if (a ==1) {
 	
-						formNick = "";
-						formPassword = "";
+		formNick = "";
+		formPassword = "";
 	
-						Application.LoadLevel("politicas");
+		Application.LoadLevel("politicas");
 						
 						
-					}
 		
 	}
 	

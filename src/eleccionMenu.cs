@@ -131,12 +131,10 @@ public class eleccionMenu : UnityEngine.MonoBehaviour
 				string slinbanner = dataNode.Attributes["a93863bedce4216df10690ae794eff35f"].Value;
 				string SnombreBanner = dataNode.Attributes["a12df53fea8b3adfa6c2ec456dd22e204a"].Value;
 				string Snombrelogo = dataNode.Attributes["a089bb98d21539ae2bd53cd39449d57d3a"].Value;
-				int activarInt = new int ();
-				int bannerInt = new int ();
 				// int.Parse throws on non-numeric text, which ends the coroutine before any key is
 				// written.
-				activarInt = int.Parse(activar);
-				bannerInt = int.Parse(banner);
+				int activarInt = int.Parse(activar);
+				int bannerInt = int.Parse(banner);
 				UnityEngine.PlayerPrefs.SetInt("bannerActivo", activarInt);
 				UnityEngine.PlayerPrefs.SetInt("bannerURLActi", bannerInt);
 				UnityEngine.PlayerPrefs.SetString("CUrlbanner", slinbanner);

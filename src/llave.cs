@@ -99,9 +99,7 @@ public class llave : MonoBehaviour{
 	}
 	
 	public void transparencia(){
-		Color un =guiText.material.color;
-			un=new Color(1,0,0,251/255f);
-			guiText.material.color = un;
+		guiText.material.color = new Color(1,0,0,251/255f);
 	}
 
 	public void Main () {

@@ -77,14 +77,9 @@ public class minijuego_mover : MonoBehaviour
 	}
 	public virtual void deVuelta()
 	{
-		float rnd;
+		float rndY;
 		Vector3 position;
-		float position2;
-		Vector3 position3;
-		float rnd2;
-		Vector3 position4;
-		float position5;
-		Vector3 position6;
+		float rndX;
 		// A good target falling below y -9 unclicked costs its points; the score can go negative
 		// once, since the check runs before subtracting.
 		if (!(this.transform.position.y >= - 9))
@@ -98,56 +93,46 @@ public class minijuego_mover : MonoBehaviour
 				minijuego_mover.puntosMinijuegos -= puntosObjeto;
 				((MiniJuegoPuntos)this.puntos.GetComponent(typeof(MiniJuegoPuntos))).damepuntos(minijuego_mover.puntosMinijuegos);
 			}
-			rnd = UnityEngine.Random.Range(Mini_Y, Maxi_Y);
+			rndY = UnityEngine.Random.Range(Mini_Y, Maxi_Y);
 			position = this.transform.position;
-			position.y = position2 = rnd;
-			this.transform.position = position3 = position;
+			position.y = rndY;
+			this.transform.position = position;
 			// Argument order is reversed, but Random.Range with floats still returns a value
 			// between the two bounds.
-			rnd2 = UnityEngine.Random.Range(Maxi_X, Mini_X);
-			position4 = this.transform.position;
-			position4.x = position5 = rnd2;
-			this.transform.position = position6 = position4;
+			rndX = UnityEngine.Random.Range(Maxi_X, Mini_X);
+			position = this.transform.position;
+			position.x = rndX;
+			this.transform.position = position;
 		}
 	}
 	public virtual void deVueltaDirect()
 	{
 		Instantiate(this.explosion, this.transform.position, this.transform.rotation);
-		float rnd;
+		float rndY;
 		Vector3 position;
-		float position2;
-		Vector3 position3;
-		float rnd2;
-		Vector3 position4;
-		float position5;
-		Vector3 position6;
-		rnd = UnityEngine.Random.Range(Mini_Y, Maxi_Y);
+		float rndX;
+		rndY = UnityEngine.Random.Range(Mini_Y, Maxi_Y);
 		position = this.transform.position;
-		position.y = position2 = rnd;
-		this.transform.position = position3 = position;
-		rnd2 = UnityEngine.Random.Range(Maxi_X, Mini_X);
-		position4 = this.transform.position;
-		position4.x = position5 = rnd2;
-		this.transform.position = position6 = position4;
+		position.y = rndY;
+		this.transform.position = position;
+		rndX = UnityEngine.Random.Range(Maxi_X, Mini_X);
+		position = this.transform.position;
+		position.x = rndX;
+		this.transform.position = position;
 	}
 	public virtual void deVueltaDirectMalo()
 	{
-		float rnd;
+		float rndY;
 		Vector3 position;
-		float position2;
-		Vector3 position3;
-		float rnd2;
-		Vector3 position4;
-		float position5;
-		Vector3 position6;
-		rnd = UnityEngine.Random.Range(Mini_Y, Maxi_Y);
+		float rndX;
+		rndY = UnityEngine.Random.Range(Mini_Y, Maxi_Y);
 		position = this.transform.position;
-		position.y = position2 = rnd;
-		this.transform.position = position3 = position;
-		rnd2 = UnityEngine.Random.Range(Maxi_X, Mini_X);
-		position4 = this.transform.position;
-		position4.x = position5 = rnd2;
-		this.transform.position = position6 = position4;
+		position.y = rndY;
+		this.transform.position = position;
+		rndX = UnityEngine.Random.Range(Maxi_X, Mini_X);
+		position = this.transform.position;
+		position.x = rndX;
+		this.transform.position = position;
 	}
 	public virtual void puntosMiniJuegos()
 	{

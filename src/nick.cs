@@ -57,7 +57,7 @@ public class nick : MonoBehaviour
 		ws = new WWW(URL,form);
 		yield return ws;
 		// On a connection error nothing is stored, so any previously saved nick stays.
-		if (ws.error != default(string))
+		if (ws.error != null)
 		{
 			print (ws.error);
 			print("hay una error de conexion, intentalo mas tarde");

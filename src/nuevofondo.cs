@@ -16,25 +16,17 @@ public class nuevofondo : MonoBehaviour
         GUISize = new Rect(0, 0, Screen.width, Screen.height);
         tiledTexture = new Texture2D((int)GUISize.width, (int)GUISize.height);
         
-        int i;
-        i = new int();
-        
-        int ii;
-        ii = new int();
-        
-        i = 0;
-        for(; i < tiledTexture.width; i++)
+        for(int i = 0; i < tiledTexture.width; i++)
         {
-            ii = 0;
-            for(; ii < tiledTexture.height; ii++)
+            for(int j = 0; j < tiledTexture.height; j++)
             {
                 Color c;
                 
                 // The modulo repeats the source. For example, a 100 px source across 1920 px
                 // repeats 19.2 times. GetPixel needs the source texture to be readable.
-                c = GuiBackgroundTexture.GetPixel(i % GuiBackgroundTexture.width, ii % GuiBackgroundTexture.height);
+                c = GuiBackgroundTexture.GetPixel(i % GuiBackgroundTexture.width, j % GuiBackgroundTexture.height);
                 
-                tiledTexture.SetPixel(i, ii, c);
+                tiledTexture.SetPixel(i, j, c);
             }
         }
         tiledTexture.Apply();

@@ -46,15 +46,14 @@ public class puntoRef : MonoBehaviour
             
            for (int x = 0; x < clones; x++) 
            {
-            string my = orientacion;
-            if(my == "y")
+            if(orientacion == "y")
             {
                  Instantiate(Prefab,new Vector3(queposicion_x,queposicion_y+(x*distancia),queposicion_z),Quaternion.identity);
-            }else if(my == "x")
+            }else if(orientacion == "x")
             {
                 Instantiate(Prefab,new Vector3(queposicion_x+(x*distancia),queposicion_y,queposicion_z),Quaternion.Euler(0, 90, 0));
 
-            }else if(my == "z")
+            }else if(orientacion == "z")
             {
                 
                 Instantiate(Prefab,new Vector3(queposicion_x,queposicion_y,queposicion_z+(x*distancia)),Quaternion.Euler(180, 0, 180));

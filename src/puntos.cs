@@ -59,10 +59,6 @@ public class puntos : MonoBehaviour
     public string[] losenemigos;
     public string[] Es;
 
-    static puntos()
-    {
-    }
-
     /// <summary>
     /// Resets score to zero on every call. Lives and keys are reset only when a score was saved
     /// under "puntos", and "desdeNivel2" is cleared too.
@@ -363,16 +359,14 @@ public class puntos : MonoBehaviour
     /// </summary>
     public virtual System.Collections.IEnumerator  tocado()
     {
-        bool fade = true;
         int cont = 0;
         while (cont <= 9)
         {
             GameObject.Find("pulpo_cuerpo").renderer.enabled = !GameObject.Find("pulpo_cuerpo").renderer.enabled;
             GameObject.Find("pulpo_cuerpo").renderer.material.color = colorOriginal;
 
-            // fade is always true, so this tints red exactly when the body has just become
-            // visible.
-            if (GameObject.Find("pulpo_cuerpo").renderer.enabled == fade)
+            // Tints red exactly when the body has just become visible.
+            if (GameObject.Find("pulpo_cuerpo").renderer.enabled)
             {
                 GameObject.Find("pulpo_cuerpo").renderer.material.color = Color.red;
             }

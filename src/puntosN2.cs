@@ -104,8 +104,6 @@ public class puntosN2 : MonoBehaviour
     {
         int nivel;
         
-        nivel = new int();
-        
         nivel = PlayerPrefs.GetInt("nivel");
         
         if(nivel == 1)

@@ -19,16 +19,12 @@ public class tocado : MonoBehaviour
 
     public virtual System.Collections.IEnumerator Main()
     {
-        bool visibleTrue;
-        
-        visibleTrue = true;
-        
         // Toggles every 0.1 s, but cont rises only on turns to visible. From 0 it leaves the loop
         // after six visible phases, ending shown.
         while(cont <= 5)
         {
             gameObject.renderer.enabled = !gameObject.renderer.enabled;
-            if(gameObject.renderer.enabled == visibleTrue)
+            if(gameObject.renderer.enabled)
             {
                 cont++;
             }

@@ -40,10 +40,10 @@ public class usuarioDatos : UnityEngine.MonoBehaviour {
 
 	public virtual void comprobar()
 	{
-		float num = default(float);
+		float aceptoPoliticas;
 		// GetInt returns 0 for a missing key, so only a stored 1 skips the form and opens the map.
-		num = UnityEngine.PlayerPrefs.GetInt("AceptoPoliticas");
-		if (num == 1)
+		aceptoPoliticas = UnityEngine.PlayerPrefs.GetInt("AceptoPoliticas");
+		if (aceptoPoliticas == 1)
 		{
 			UnityEngine.Application.LoadLevel("mapa");
 		}
@@ -144,17 +144,17 @@ public class usuarioDatos : UnityEngine.MonoBehaviour {
 
 	public virtual void cargarEscena()
 	{
-		int num = default(int);
-		// Both branches leave num equal to the stored noregistrado value; only 1 leads to
+		int noregistrado;
+		// Both branches leave noregistrado equal to the stored noregistrado value; only 1 leads to
 		// gameOver, anything else to the map.
 		if (UnityEngine.PlayerPrefs.GetInt("noregistrado") == 0)
 		{
 			UnityEngine.PlayerPrefs.SetInt("noregistrado", 0);
-			num = UnityEngine.PlayerPrefs.GetInt("noregistrado");
+			noregistrado = UnityEngine.PlayerPrefs.GetInt("noregistrado");
 		}
 		else
 		{
-			num = UnityEngine.PlayerPrefs.GetInt("noregistrado");
+			noregistrado = UnityEngine.PlayerPrefs.GetInt("noregistrado");
 		}
 		// Each key is written only while empty, so the first registration on the device is kept
 		// and later ones are not stored locally.
@@ -203,7 +203,7 @@ public class usuarioDatos : UnityEngine.MonoBehaviour {
 		formEdadAno = string.Empty;
 		formCorreo = string.Empty;
 		formCodigo = string.Empty;
-		if (num == 1)
+		if (noregistrado == 1)
 		{
 			UnityEngine.Application.LoadLevel("gameOver");
 		}
