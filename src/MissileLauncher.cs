@@ -12,11 +12,11 @@ public class MissileLauncher : UnityEngine.MonoBehaviour
 				Note: We're specifically ignoring collisions between the missile
 				and this object.
 			*/
-			UnityEngine.Vector3 rot = new UnityEngine.Vector3(0, -0.2f, 1) * 10;
+			UnityEngine.Vector3 spawnPoint = new UnityEngine.Vector3(0, -0.2f, 1) * 10;
 			// The local offset (0, -2, 10) is converted to world space, which spawns the missile
 			// ahead of and below the launcher in its own frame.
-			rot = transform.TransformPoint(rot);
-			UnityEngine.GameObject missileObj = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(this.missile, rot, this.transform.rotation);
+			spawnPoint = transform.TransformPoint(spawnPoint);
+			UnityEngine.GameObject missileObj = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(this.missile, spawnPoint, this.transform.rotation);
 			// Both objects need colliders. Ignoring the pair stops the new missile from hitting
 			// the launcher as it spawns.
 			UnityEngine.Physics.IgnoreCollision(missileObj.collider, collider);

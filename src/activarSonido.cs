@@ -28,7 +28,7 @@ public class activarSonido : MonoBehaviour
 	/// <summary>
 	/// Starts the sound, then counts tiempo down once per second after a one-second delay.
 	/// </summary>
-	public virtual void OnTriggerEnter(Collider objetivo)
+	public virtual void OnTriggerEnter(Collider other)
 	{
 		this.audio.Play();
 		CancelInvoke("eltiempo");

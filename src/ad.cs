@@ -123,7 +123,7 @@ public class ad : MonoBehaviour
       
     }
 
-    public void ejecutar98()
+    public void cambiarCamara()
     {
         if(verdadero98)
         {
@@ -149,7 +149,7 @@ public class ad : MonoBehaviour
        if(GUI.Button(new Rect(anchoPantalla+anchoPantalla/2.5f,altoPantalla+altoGui*2,anchoGui/2.9f,altoGui*2.4f), image()) )
         {
              
-             ejecutar98();
+             cambiarCamara();
 
         }
            

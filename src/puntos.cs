@@ -5,7 +5,7 @@ using UnityEngine;
 public class puntos : MonoBehaviour
 {
     [System.NonSerialized]
-    public static float fw;
+    public static float marcador;
     public float lasmonedas;
     public float lasEstrellas;
     public float lasGambas;
@@ -68,13 +68,13 @@ public class puntos : MonoBehaviour
         if (PlayerPrefs.GetInt("puntos") != 0)
         {
             PlayerPrefs.SetInt("desdeNivel2", 0);
-            puntos.fw = 0f;
+            puntos.marcador = 0f;
             this.vidaJugador = 6;
             this.llaveRecojida = 0f;
         }
         else
         {
-            puntos.fw = 0f;
+            puntos.marcador = 0f;
         }
     }
 
@@ -84,7 +84,7 @@ public class puntos : MonoBehaviour
         // 3 load keeps score and lives.
         if (QueNivelEs == "nivel2" && PlayerPrefs.GetInt("Snivel2") == 1)
         {
-            puntos.fw = 0f;
+            puntos.marcador = 0f;
             this.vidaJugador = 6;
             this.llaveRecojida = 0f;
             PlayerPrefs.SetInt("desdeNivel2", 1);
@@ -93,7 +93,7 @@ public class puntos : MonoBehaviour
         // "desdeNivel2" is 0.
         if (QueNivelEs == "nivel3" && PlayerPrefs.GetInt("Snivel3") == 1 && PlayerPrefs.GetInt("desdeNivel2") == 0)
         {
-            puntos.fw = 0f;
+            puntos.marcador = 0f;
             this.vidaJugador = 6;
             this.llaveRecojida = 0f;
             PlayerPrefs.SetInt("desdeNivel2", 0);
@@ -383,7 +383,7 @@ public class puntos : MonoBehaviour
     /// </summary>
     public virtual void  guardarPuntos()
     {
-        PlayerPrefs.SetInt("puntos", ((int)puntos.fw));
+        PlayerPrefs.SetInt("puntos", ((int)puntos.marcador));
 
         if (QueNivelEs != "concha_1" && QueNivelEs != "concha2")
         {
@@ -394,7 +394,7 @@ public class puntos : MonoBehaviour
 
     public virtual void  gameOver()
     {
-        PlayerPrefs.SetInt("puntos", ((int)puntos.fw));
+        PlayerPrefs.SetInt("puntos", ((int)puntos.marcador));
         Application.LoadLevel("muerte");
     }
 
@@ -416,9 +416,9 @@ public class puntos : MonoBehaviour
         // its exact thresholds, such as 100 or 1000.
         for (int a = 0; a < cantidadPuntos; a++)
         {
-            puntos.fw += 1;
+            puntos.marcador += 1;
             vidasExtras();
-            puntuacion.GetComponent<GuiTextPuntos>().damepuntos(puntos.fw);
+            puntuacion.GetComponent<GuiTextPuntos>().damepuntos(puntos.marcador);
         }
     }
     public virtual void  estrella(int cantidadPuntos)
@@ -427,9 +427,9 @@ public class puntos : MonoBehaviour
 
         for (int a = 0; a < cantidadPuntos; a++)
         {
-            puntos.fw += 1;
+            puntos.marcador += 1;
             vidasExtras();
-            puntuacion.GetComponent<GuiTextPuntos>().damepuntos(puntos.fw);
+            puntuacion.GetComponent<GuiTextPuntos>().damepuntos(puntos.marcador);
         }
     }
 
@@ -439,9 +439,9 @@ public class puntos : MonoBehaviour
 
         for (int a = 0; a < cantidadGamba; a++)
         {
-            puntos.fw += 1;
+            puntos.marcador += 1;
             vidasExtras();
-            puntuacion.GetComponent<GuiTextPuntos>().damepuntos(puntos.fw);
+            puntuacion.GetComponent<GuiTextPuntos>().damepuntos(puntos.marcador);
         }
     }
 
@@ -498,7 +498,7 @@ public class puntos : MonoBehaviour
         if (QueNivelEs == "tiempo60" || QueNivelEs == "nivel2-2")
         {
 
-            float cuantos = puntos.fw;
+            float cuantos = puntos.marcador;
 
             if (cuantos == 100f)
             {
@@ -553,33 +553,33 @@ public class puntos : MonoBehaviour
     {
         // These three add 1, 10 and 2 points and save at once. Adding 10 in one step skips the
         // exact-value extra-life checks.
-        fw += 1;
-        puntuacion.GetComponent<GuiTextPuntos>().damepuntos(fw);
-        PlayerPrefs.SetInt("puntos", ((int)puntos.fw));
+        marcador += 1;
+        puntuacion.GetComponent<GuiTextPuntos>().damepuntos(marcador);
+        PlayerPrefs.SetInt("puntos", ((int)puntos.marcador));
 
     }
 
     public virtual void  quinientosdies()
     {
-        fw += 10;
-        puntuacion.GetComponent<GuiTextPuntos>().damepuntos(fw);
-        PlayerPrefs.SetInt("puntos", ((int)puntos.fw));
+        marcador += 10;
+        puntuacion.GetComponent<GuiTextPuntos>().damepuntos(marcador);
+        PlayerPrefs.SetInt("puntos", ((int)puntos.marcador));
 
     }
 
     public virtual void  quinientoscinco()
     {
-        fw += 2;
-        puntuacion.GetComponent<GuiTextPuntos>().damepuntos(fw);
-        PlayerPrefs.SetInt("puntos", ((int)puntos.fw));
+        marcador += 2;
+        puntuacion.GetComponent<GuiTextPuntos>().damepuntos(marcador);
+        PlayerPrefs.SetInt("puntos", ((int)puntos.marcador));
 
     }
 
     public virtual void  ContactoM()
     {
         Instantiate(this.choque, this.transform.position, this.transform.rotation);
-        fw += 1;
-        puntuacion.GetComponent<GuiTextPuntos>().damepuntos(fw);
+        marcador += 1;
+        puntuacion.GetComponent<GuiTextPuntos>().damepuntos(marcador);
         vidasExtras();
         // Any level not matched here ends through eltiempo once 5 keys are held.
         if (QueNivelEs == "nivel2" || QueNivelEs == "nivel2-2")
@@ -610,7 +610,7 @@ public class puntos : MonoBehaviour
     {
         PlayerPrefs.SetInt("trans", 1);
         PlayerPrefs.SetInt("nivel", 1);
-        PlayerPrefs.SetInt("puntos", ((int)puntos.fw));
+        PlayerPrefs.SetInt("puntos", ((int)puntos.marcador));
         PlayerPrefs.SetInt("puntosMaxi", 60);
         fundido.GetComponent<tiempoVidasPuntos>().puntuacion(vidaJugador);
         Destroy(tiburon);
@@ -621,7 +621,7 @@ public class puntos : MonoBehaviour
         print("lanzo el nivel 2");
         PlayerPrefs.SetInt("trans", 1);
         PlayerPrefs.SetInt("nivel", 2);
-        PlayerPrefs.SetInt("puntos", ((int)puntos.fw));
+        PlayerPrefs.SetInt("puntos", ((int)puntos.marcador));
         PlayerPrefs.SetInt("puntosMaxi", 60);
         fundido.GetComponent<tiempoVidasPuntos>().puntuacion(vidaJugador);
     }
@@ -631,7 +631,7 @@ public class puntos : MonoBehaviour
         print("lanzo el nivel 3");
         PlayerPrefs.SetInt("trans", 1);
         PlayerPrefs.SetInt("nivel", 3);
-        PlayerPrefs.SetInt("puntos", ((int)puntos.fw));
+        PlayerPrefs.SetInt("puntos", ((int)puntos.marcador));
         PlayerPrefs.SetInt("puntosMaxi", 60);
         fundido.GetComponent<tiempoVidasPuntos>().puntuacion(vidaJugador);
     }
@@ -644,9 +644,9 @@ public class puntos : MonoBehaviour
     {
         float value;
 
-        // fw never goes below zero here, so the keys HUD draws each frame except in the levels
+        // marcador never goes below zero here, so the keys HUD draws each frame except in the levels
         // listed in Es.
-        if (fw >= 0f)
+        if (marcador >= 0f)
         {
             GUI.skin.font = fuente;
             GUI.skin.label.fontSize = GUI.skin.box.fontSize = GUI.skin.button.fontSize = fontSize;

@@ -38,13 +38,13 @@ public class repelente : MonoBehaviour
 
     public virtual bool  Alcance()
     {
-        bool _rv2;
+        bool enAlcance;
         // In reach means the target is within distancia. The target is seen only if the first
         // collider on the line to it is tagged "enemigo". A miss or any other collider blocks the
         // view.
         if (!(Vector3.Distance(transform.position, objetivo.position) <= distancia))
         {
-            _rv2 = false;
+            enAlcance = false;
         }
         else
         {
@@ -54,21 +54,21 @@ public class repelente : MonoBehaviour
             {
                 if (salida.collider.gameObject.tag == "enemigo")
                 {
-                    _rv2 = true;
+                    enAlcance = true;
                 }
                 else
                 {
-                    _rv2 = false;
+                    enAlcance = false;
                 }
 
             }
             else
             {
-                _rv2 = false;
+                enAlcance = false;
             }
 
         }
-        return _rv2;
+        return enAlcance;
     }
 
     public virtual void  Main()

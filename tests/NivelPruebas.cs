@@ -14,7 +14,7 @@ public abstract class PruebaNivel : Prueba
 	// El pulpo en una escena, con lo que puntos busca o tiene asignado.
 	protected void Nivel(string escena, System.Action mas = null)
 	{
-		puntos.fw = 0;
+		puntos.marcador = 0;
 		Escena(escena, () =>
 		{
 			cuerpo = Objeto("pulpo_cuerpo");
@@ -85,7 +85,7 @@ public abstract class PruebaNivel : Prueba
 		return cosa;
 	}
 
-	protected static float Puntos { get { return puntos.fw; } }
+	protected static float Puntos { get { return puntos.marcador; } }
 	protected static void DosLlaves()
 	{
 		Caja("una", "llave", new Vector3(0, 100, 0), true);
@@ -177,21 +177,21 @@ public class NivelPruebas : PruebaNivel
 		foreach (int umbral in new[] { 100, 1000, 2000, 3000, 3500, 4000 })
 		{
 			Nivel("tiempo60", DosLlaves);
-			puntos.fw = umbral - 1;
+			puntos.marcador = umbral - 1;
 			Tocar("moneda");
 			Assert.True(11 == pulpo.vidaJugador, "moneda hasta " + umbral);
 			Assert.Equal("vidas11", vidas.texture.name);
 		}
 		Nivel("nivel2-2");
-		puntos.fw = 95;
+		puntos.marcador = 95;
 		Tocar("maspuntos");
 		Assert.Equal(11, pulpo.vidaJugador);
 		Nivel("nivel3");
-		puntos.fw = 99;
+		puntos.marcador = 99;
 		Tocar("moneda");
 		Assert.Equal(10, pulpo.vidaJugador);
 		Nivel("tiempo60", DosLlaves);
-		puntos.fw = 100;
+		puntos.marcador = 100;
 		Tocar("moneda");
 		Assert.Equal(10, pulpo.vidaJugador);
 	}
@@ -241,7 +241,7 @@ public class NivelPruebas : PruebaNivel
 	{
 		Nivel("nivel3");
 		pulpo.vidaJugador = 1;
-		puntos.fw = 33;
+		puntos.marcador = 33;
 		Tocar("barrilExplo");
 		Assert.Equal(33, PlayerPrefs.GetInt("puntos"));
 		Assert.Equal("muerte", Application.loadedLevelName);
