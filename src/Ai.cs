@@ -21,10 +21,10 @@ public class Ai : MonoBehaviour {//Creamos nuestra clase Ai y heredamos de la cl
 		QueNivelEs = Application.loadedLevelName;//comprobamos en que nivel estamos
 		if(QueNivelEs == "tiempo60" || QueNivelEs == "nivel2" || QueNivelEs =="nivel2-2" || QueNivelEs == "nivel3"){//comparamos si el nivel
 			//esta activado o no
-			if((transform.GetComponent(typeof(Transform)) as Transform).name =="tiburon" ||
-			(transform.GetComponent(typeof(Transform)) as Transform).name =="pezglobo" ||
-			(transform.GetComponent(typeof(Transform)) as Transform).name =="enemigoZ1" ||
-			(transform.GetComponent(typeof(Transform)) as Transform).name =="enemigo"){//comprobamos el nombre del objeto
+			if(transform.name =="tiburon" ||
+			transform.name =="pezglobo" ||
+			transform.name =="enemigoZ1" ||
+			transform.name =="enemigo"){//comprobamos el nombre del objeto
 				print("es el tiburon");
 			}//fin if
 			//si alguno de ellos se encuentran en la escena el collider no se sondariza y no lo enciende de la

@@ -21,29 +21,28 @@ using UnityEngine;
 		public virtual void OnTriggerEnter(Collider other){
 		
 		 // Each axis is written separately and the position is re-read in between. The result
-		 // matches assigning the full target vector. GetComponent(typeof(Transform)) returns the
-		 // same Transform.
-		 Vector3 posicion = (EntradaPulpo.transform.GetComponent(typeof(Transform)) as Transform).transform.position;
+		 // matches assigning the full target vector.
+		 Vector3 posicion = EntradaPulpo.position;
 		 posicion.x = Pulpo_x;
-		 (EntradaPulpo.transform.GetComponent(typeof(Transform)) as Transform).transform.position = posicion;
-		 posicion = (EntradaPulpo.transform.GetComponent(typeof(Transform)) as Transform).transform.position;
+		 EntradaPulpo.position = posicion;
+		 posicion = EntradaPulpo.position;
 		 posicion.y = Pulpo_y;
-		 (EntradaPulpo.transform.GetComponent(typeof(Transform)) as Transform).transform.position = posicion;
-		 posicion = (EntradaPulpo.transform.GetComponent(typeof(Transform)) as Transform).transform.position;
+		 EntradaPulpo.position = posicion;
+		 posicion = EntradaPulpo.position;
 		 posicion.z = Pulpo_z;
-		 (EntradaPulpo.transform.GetComponent(typeof(Transform)) as Transform).transform.position = posicion;
+		 EntradaPulpo.position = posicion;
 		 
 		 // EntradaCamera must be assigned just like EntradaPulpo, otherwise the camera move throws
 		 // before it is applied.
-		 posicion = (EntradaCamera.transform.GetComponent(typeof(Transform)) as Transform).transform.position;
+		 posicion = EntradaCamera.position;
 		 posicion.x = Camera_x;
-		 (EntradaCamera.transform.GetComponent(typeof(Transform)) as Transform).transform.position = posicion;
-		 posicion = (EntradaCamera.transform.GetComponent(typeof(Transform)) as Transform).transform.position;
+		 EntradaCamera.position = posicion;
+		 posicion = EntradaCamera.position;
 		 posicion.y = Camera_y;
-		 (EntradaCamera.transform.GetComponent(typeof(Transform)) as Transform).transform.position = posicion;
-		 posicion = (EntradaCamera.transform.GetComponent(typeof(Transform)) as Transform).transform.position;
+		 EntradaCamera.position = posicion;
+		 posicion = EntradaCamera.position;
 		 posicion.z = Camera_z;
-		 (EntradaCamera.transform.GetComponent(typeof(Transform)) as Transform).transform.position = posicion;
+		 EntradaCamera.position = posicion;
 	}
 		
 		public virtual void  Main (){}

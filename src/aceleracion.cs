@@ -13,14 +13,14 @@ public class aceleracion : UnityEngine.MonoBehaviour {
 		// deltaTime so speed is per second.
 		UnityEngine.Vector3 vector = UnityEngine.Vector3.zero;
 		vector.x = UnityEngine.Input.acceleration.x;
-		vector.z = 0f - UnityEngine.Input.acceleration.x;
+		vector.z = -UnityEngine.Input.acceleration.x;
 		if (!(vector.sqrMagnitude <= 1f))
 		{
 			vector.Normalize();
 		}
 		entradaSonido.transform.audio.enabled = true;
 		vector *= UnityEngine.Time.deltaTime;
-		base.transform.Translate(vector * speed);
+		transform.Translate(vector * speed);
 	}
 
 	public virtual void Main()
